@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class camera_bobing : MonoBehaviour {
+  public GameObject camerax = GameObject.Find("Camera");
+  public GameObject dashboard = GameObject.Find("Dashboard");
+  public float timertest = 0;
+  public bool timerflag = false;
+
+	void Start () 
+	{
+		Quaternion pos1 = camerax.transform.rotation;
+		var x = 0.115f;
+		pos1.x = x;
+		camerax.transform.rotation = pos1;
+	}
+	
+	void Update () 
+	{
+
+    if (!dashboard.active)
+	{
+		Quaternion pos1 = camerax.transform.rotation;
+		var x = 0.115f;
+		pos1.x = x;
+		camerax.transform.rotation = pos1;
+	}
+	  
+	  // timertest swings between about -5 and 5. Divided by 150, this tilts the x component by up
+	  // to about 0.033 around 0.115.
+	  if (timerflag) timertest = timertest + Time.deltaTime;
+	  if (timertest > 5) timerflag = false;
+	  
+	  if (!timerflag) timertest = timertest - Time.deltaTime;
+	  if (timertest < -5) timerflag = true;
+      
+      var temp = 0.115f + (timertest / 150.0f);	  
+	  Quaternion pos = camerax.transform.rotation;
+	  pos.x = temp;
+	  camerax.transform.rotation = pos;
+	}
+}

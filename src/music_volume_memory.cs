@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class music_volume_memory : MonoBehaviour {
+public GameObject music_level=GameObject.Find("");
+public float volumeset;
+public float tempstore;
+ 
+ 
+
+
+public virtual  void Start () {
+ 
+tempstore = PlayerPrefs.GetFloat("game_volume");
+// A stored 0, which is also what a missing key gives, is replaced by 0.5.
+if(tempstore==0)
+tempstore=.5f;
+
+// The stored value is taken as a percent, so 50 gives volume 0.5.
+GetComponent<AudioSource>().volume =tempstore/100;
+volumeset=GetComponent<AudioSource>().volume;
+}
+
+public virtual  void Update () {
+
+}
+
+}

@@ -1,0 +1,356 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript;
+using UnityScript.Lang;
+using System;
+/// <summary>
+/// Sways up to 38 plants about y using a timer that bounces between -2 and 2. Plants 13 to 18 swing
+/// five times as far as the rest.
+/// </summary>
+[System.Serializable]
+public class plant_movement : UnityEngine.MonoBehaviour
+{
+    /// <summary>
+    /// Bounce timer. It grows or shrinks by timetemp2 each frame and reverses once it passes 2 or
+    /// -2.
+    /// </summary>
+    public float timers;
+    public float timers2;
+    /// <summary>
+    /// false counts timers up; true counts it down.
+    /// </summary>
+    public bool dir = false;
+    /// <summary>
+    /// Smoothed frame time. It is both the timer step and a scale on the sway angle, so slower
+    /// frame rates give wider swings.
+    /// </summary>
+    public float timetemp2 = 0;
+    /// <summary>
+    /// Frame counter. timetemp2 is refreshed only when this passes 16, which is every 17th frame.
+    /// </summary>
+    public int reduceloop;
+    /// <summary>
+    /// Every plant field must end up pointing at an object with a renderer. Update reads each one
+    /// without checking, and a missing one throws, leaving the plants after it unmoved for that
+    /// frame.
+    /// </summary>
+    public UnityEngine.GameObject plant1 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant2 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant3 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant4 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant5 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant6 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant7 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant8 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant9 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant10 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant11 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant12 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant13 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant14 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant15 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant16 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant17 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant18 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant19 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant20 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant21 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant22 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant23 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant24 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant25 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant26 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant27 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant28 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant29 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant30 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant31 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant32 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant33 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant34 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant35 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant36 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant37 = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject plant38 = UnityEngine.GameObject.Find("");
+    public plant_movement()
+    {
+    }
+    public virtual void Start()
+    {
+        // Seeds the running average so the sway moves before the first 17-frame refresh.
+        this.timetemp2 = UnityEngine.Time.deltaTime;
+    }
+    public virtual void Update()
+    {
+        this.reduceloop++;
+        if (this.reduceloop > 16)
+        {
+            this.reduceloop = 0;
+            // Moves the average 5% toward the current frame time, so one slow frame barely changes
+            // the speed. For example, 0.02 * 0.95 + 0.04 * 0.05 = 0.021.
+            this.timetemp2 = (this.timetemp2 * 0.95f + (UnityEngine.Time.deltaTime * 0.05f));
+        }
+        // dir is not changed between these two checks, so exactly one of them applies each frame.
+        if (!this.dir)
+        {
+            this.timers = (this.timers + this.timetemp2);
+        }
+        if (this.dir)
+        {
+            this.timers = (this.timers - this.timetemp2);
+        }
+        // The turn is checked after the step, so timers can pass 2 or -2 by up to one timetemp2
+        // before heading back.
+        if (this.timers <= 2)
+        {}
+        else
+        {
+            this.dir = true;
+        }
+        if (this.timers >= -2)
+        {}
+        else
+        {
+            this.dir = false;
+        }
+        // With timetemp2 0.02 and timers 2, p = 0.02 * 2 * 0.25 = 0.01 and q = 5 * p = 0.05.
+        var p = (this.timetemp2 * this.timers * 0.25f);
+        var q = (p + p + p + p + p);
+        // Only plants whose renderer is enabled are updated. Hidden ones keep their last value and
+        // jump to the current sway when shown again.
+        if (this.plant1.renderer.enabled)
+        {
+            // Only the y component of the local rotation quaternion is overwritten; x, z and w
+            // keep their values.
+            var rot = this.plant1.transform.localRotation;
+            rot.y = p;
+            this.plant1.transform.localRotation = rot;
+        }
+        if (this.plant2.renderer.enabled)
+        {
+            var rot140 = this.plant2.transform.localRotation;
+            rot140.y = p;
+            this.plant2.transform.localRotation = rot140;
+        }
+        if (this.plant3.renderer.enabled)
+        {
+            var rot139 = this.plant3.transform.localRotation;
+            rot139.y = p;
+            this.plant3.transform.localRotation = rot139;
+        }
+        if (this.plant4.renderer.enabled)
+        {
+            var rot138 = this.plant4.transform.localRotation;
+            rot138.y = p;
+            this.plant4.transform.localRotation = rot138;
+        }
+        if (this.plant5.renderer.enabled)
+        {
+            var rot137 = this.plant5.transform.localRotation;
+            rot137.y = p;
+            this.plant5.transform.localRotation = rot137;
+        }
+        if (this.plant6.renderer.enabled)
+        {
+            var rot136 = this.plant6.transform.localRotation;
+            rot136.y = p;
+            this.plant6.transform.localRotation = rot136;
+        }
+        if (this.plant7.renderer.enabled)
+        {
+            var rot135 = this.plant7.transform.localRotation;
+            rot135.y = p;
+            this.plant7.transform.localRotation = rot135;
+        }
+        if (this.plant8.renderer.enabled)
+        {
+            var rot134 = this.plant8.transform.localRotation;
+            rot134.y = p;
+            this.plant8.transform.localRotation = rot134;
+        }
+        if (this.plant9.renderer.enabled)
+        {
+            var rot133 = this.plant9.transform.localRotation;
+            rot133.y = p;
+            this.plant9.transform.localRotation = rot133;
+        }
+        if (this.plant10.renderer.enabled)
+        {
+            var rot132 = this.plant10.transform.localRotation;
+            rot132.y = p;
+            this.plant10.transform.localRotation = rot132;
+        }
+        if (this.plant11.renderer.enabled)
+        {
+            var rot131 = this.plant11.transform.localRotation;
+            rot131.y = p;
+            this.plant11.transform.localRotation = rot131;
+        }
+        if (this.plant12.renderer.enabled)
+        {
+            var rot130 = this.plant12.transform.localRotation;
+            rot130.y = p;
+            this.plant12.transform.localRotation = rot130;
+        }
+        if (this.plant13.renderer.enabled)
+        {
+            // Plants 13 to 18 take q instead of p, so they swing five times as far.
+            var rot129 = this.plant13.transform.localRotation;
+            rot129.y = q;
+            this.plant13.transform.localRotation = rot129;
+        }
+        if (this.plant14.renderer.enabled)
+        {
+            var rot128 = this.plant14.transform.localRotation;
+            rot128.y = q;
+            this.plant14.transform.localRotation = rot128;
+        }
+        if (this.plant15.renderer.enabled)
+        {
+            var rot127 = this.plant15.transform.localRotation;
+            rot127.y = q;
+            this.plant15.transform.localRotation = rot127;
+        }
+        if (this.plant16.renderer.enabled)
+        {
+            var rot126 = this.plant16.transform.localRotation;
+            rot126.y = q;
+            this.plant16.transform.localRotation = rot126;
+        }
+        if (this.plant17.renderer.enabled)
+        {
+            var rot125 = this.plant17.transform.localRotation;
+            rot125.y = q;
+            this.plant17.transform.localRotation = rot125;
+        }
+        if (this.plant18.renderer.enabled)
+        {
+            var rot124 = this.plant18.transform.localRotation;
+            rot124.y = q;
+            this.plant18.transform.localRotation = rot124;
+        }
+        if (this.plant19.renderer.enabled)
+        {
+            var rot123 = this.plant19.transform.localRotation;
+            rot123.y = p;
+            this.plant19.transform.localRotation = rot123;
+        }
+        if (this.plant20.renderer.enabled)
+        {
+            var rot122 = this.plant20.transform.localRotation;
+            rot122.y = p;
+            this.plant20.transform.localRotation = rot122;
+        }
+        if (this.plant21.renderer.enabled)
+        {
+            var rot121 = this.plant21.transform.localRotation;
+            rot121.y = p;
+            this.plant21.transform.localRotation = rot121;
+        }
+        if (this.plant22.renderer.enabled)
+        {
+            var rot120 = this.plant22.transform.localRotation;
+            rot120.y = p;
+            this.plant22.transform.localRotation = rot120;
+        }
+        if (this.plant23.renderer.enabled)
+        {
+            var rot119 = this.plant23.transform.localRotation;
+            rot119.y = p;
+            this.plant23.transform.localRotation = rot119;
+        }
+        if (this.plant24.renderer.enabled)
+        {
+            var rot118 = this.plant24.transform.localRotation;
+            rot118.y = p;
+            this.plant24.transform.localRotation = rot118;
+        }
+        if (this.plant25.renderer.enabled)
+        {
+            var rot117 = this.plant25.transform.localRotation;
+            rot117.y = p;
+            this.plant25.transform.localRotation = rot117;
+        }
+        if (this.plant26.renderer.enabled)
+        {
+            var rot116 = this.plant26.transform.localRotation;
+            rot116.y = p;
+            this.plant26.transform.localRotation = rot116;
+        }
+        if (this.plant27.renderer.enabled)
+        {
+            var rot115 = this.plant27.transform.localRotation;
+            rot115.y = p;
+            this.plant27.transform.localRotation = rot115;
+        }
+        if (this.plant28.renderer.enabled)
+        {
+            var rot114 = this.plant28.transform.localRotation;
+            rot114.y = p;
+            this.plant28.transform.localRotation = rot114;
+        }
+        if (this.plant29.renderer.enabled)
+        {
+            var rot113 = this.plant29.transform.localRotation;
+            rot113.y = p;
+            this.plant29.transform.localRotation = rot113;
+        }
+        if (this.plant30.renderer.enabled)
+        {
+            var rot112 = this.plant30.transform.localRotation;
+            rot112.y = p;
+            this.plant30.transform.localRotation = rot112;
+        }
+        if (this.plant31.renderer.enabled)
+        {
+            var rot111 = this.plant31.transform.localRotation;
+            rot111.y = p;
+            this.plant31.transform.localRotation = rot111;
+        }
+        if (this.plant32.renderer.enabled)
+        {
+            var rot110 = this.plant32.transform.localRotation;
+            rot110.y = p;
+            this.plant32.transform.localRotation = rot110;
+        }
+        if (this.plant33.renderer.enabled)
+        {
+            var rot109 = this.plant33.transform.localRotation;
+            rot109.y = p;
+            this.plant33.transform.localRotation = rot109;
+        }
+        if (this.plant34.renderer.enabled)
+        {
+            var rot108 = this.plant34.transform.localRotation;
+            rot108.y = p;
+            this.plant34.transform.localRotation = rot108;
+        }
+        if (this.plant35.renderer.enabled)
+        {
+            var rot107 = this.plant35.transform.localRotation;
+            rot107.y = p;
+            this.plant35.transform.localRotation = rot107;
+        }
+        if (this.plant36.renderer.enabled)
+        {
+            var rot106 = this.plant36.transform.localRotation;
+            rot106.y = p;
+            this.plant36.transform.localRotation = rot106;
+        }
+        if (this.plant37.renderer.enabled)
+        {
+            var rot105 = this.plant37.transform.localRotation;
+            rot105.y = p;
+            this.plant37.transform.localRotation = rot105;
+        }
+        if (this.plant38.renderer.enabled)
+        {
+            var rot104 = this.plant38.transform.localRotation;
+            rot104.y = p;
+            this.plant38.transform.localRotation = rot104;
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ready_READY : MonoBehaviour {
+	/// <summary>
+	/// This class holds no state or behaviour; it only exists so it can be attached.
+	/// </summary>
+	public ready_READY(){
+		
+	}
+	
+	public new void Start () {
+		
+	}
+	
+	public new void Update () {
+		
+	}
+}

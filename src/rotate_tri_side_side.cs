@@ -1,0 +1,6 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class rotate_tri_side_side : MonoBehaviour
+{
+}

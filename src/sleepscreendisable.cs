@@ -1,0 +1,28 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Keeps the device screen on while this scene runs.
+/// </summary>
+[System.SerializableAttribute()]
+public class sleepscreendisable : UnityEngine.MonoBehaviour {
+    
+    public sleepscreendisable() {
+    }
+    
+    public virtual new void Start() {
+        // The setting is global and stays in effect after the scene changes.
+        UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
+    }
+    
+    public virtual new void Update() {
+    }
+    
+    public virtual void Main() {
+    }
+}

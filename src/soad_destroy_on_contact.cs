@@ -1,0 +1,37 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// A pickup that plays a sound and then removes itself.
+/// </summary>
+[System.SerializableAttribute()]
+public class soad_destroy_on_contact : UnityEngine.MonoBehaviour {
+    
+    public UnityEngine.AudioClip explodeSound;
+    
+    public soad_destroy_on_contact() {
+    }
+    
+    public virtual new void Start() {
+    }
+    
+    /// <summary>
+    /// Any collider that enters the trigger counts. There is no tag check.
+    /// </summary>
+    public virtual new void OnTriggerEnter(UnityEngine.Collider other) {
+        // PlayClipAtPoint uses its own temporary source, so the sound outlives the Destroy below.
+        UnityEngine.AudioSource.PlayClipAtPoint(this.explodeSound, this.transform.position);
+        UnityEngine.Object.Destroy(this.gameObject);
+    }
+    
+    public virtual new void Update() {
+    }
+    
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Spins the object at a fixed number of degrees per second on each axis.
+/// </summary>
+[System.SerializableAttribute()]
+public class soda_rotate_script : UnityEngine.MonoBehaviour {
+    
+    public System.Single xspeedrotatedegpersecond;
+    
+    public System.Single yspeedrotatedegpersecond;
+    
+    public System.Single zspeedrotatedegpersecond;
+    
+    public soda_rotate_script() {
+    }
+    
+    public virtual new void Start() {
+    }
+    
+    public virtual new void Update() {
+        // Scaling by deltaTime keeps the speed independent of frame rate. For example, a y speed
+        // of 90 gives a quarter turn each second.
+        this.transform.Rotate(((UnityEngine.Time.deltaTime * this.xspeedrotatedegpersecond)), ((UnityEngine.Time.deltaTime * this.yspeedrotatedegpersecond)), ((UnityEngine.Time.deltaTime * this.zspeedrotatedegpersecond)));
+    }
+    
+    public virtual void Main() {
+    }
+}

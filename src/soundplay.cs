@@ -1,0 +1,28 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Starts this object's AudioSource playing on scene start. It needs an AudioSource on the same
+/// GameObject.
+/// </summary>
+[System.SerializableAttribute()]
+public class soundplay : UnityEngine.MonoBehaviour {
+    
+    public soundplay() {
+    }
+    
+    public virtual new void Start() {
+        this.audio.Play();
+    }
+    
+    public virtual new void Update() {
+    }
+    
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using UnityEngine.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+[System.SerializableAttribute()]
+public class start_main_level : UnityEngine.MonoBehaviour {
+    
+    public start_main_level() {
+    }
+    
+    public virtual new void Start() {
+        // Resets "speedup" to 1 every time a scene containing this starts.
+        UnityEngine.PlayerPrefs.SetInt("speedup", ((int)(1)));
+    }
+    
+    public virtual new void Update() {
+    }
+    
+    public virtual void Main() {
+    }
+}

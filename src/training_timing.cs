@@ -1,0 +1,28 @@
+using UnityEngine;
+
+[System.Serializable]
+public class training_timing : MonoBehaviour {
+
+	public GameObject controlcube;
+	public GameObject buttoncube;
+	public AudioClip verbal_10_Seonds_left;
+	public training_timing(){
+		controlcube = GameObject.Find("");
+		buttoncube = GameObject.Find("");
+	}
+
+
+
+	// Use this for initialization
+	public new void Start () {
+		// Both cubes are hidden at start, so they have to be assigned before Start runs or it
+		// fails on a null reference.
+		controlcube.active=false;
+		buttoncube.active = false;
+	}
+	
+	// Update is called once per frame
+	public new void Update () {
+		
+	}
+}
