@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The stand-in engine is global state: one test at a time, each from a fresh scene.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Resets the stand-in and builds the few objects that a script looks up or is given.</summary>
+public abstract class EngineTest
+{
+	protected EngineTest() { Host.Reset(); }
+
+	/// <summary>An object with the components asked for.</summary>
+	protected static GameObject Make(string name, params System.Type[] components)
+	{
+		GameObject go = new GameObject(name);
+		foreach (System.Type t in components)
+			typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(go, null);
+		return go;
+	}
+
+	/// <summary>An object with a UI Text that shows text.</summary>
+	protected static Text Label(string name, string text = "")
+	{
+		Text label = new GameObject(name).AddComponent<Text>();
+		label.text = text;
+		return label;
+	}
+
+	protected static T Attach<T>(string name = "script") where T : Component
+	{
+		return new GameObject(name).AddComponent<T>();
+	}
+
+	protected static void Frames(int count, float seconds = 1f / 60)
+	{
+		for (int i = 0; i < count; i++) Host.Frame(seconds);
+	}
+}
