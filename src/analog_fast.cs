@@ -205,7 +205,7 @@ public class analog_fast : MonoBehaviour {
 					targeted.GetComponent<Text>().text = "0";
 					Anim_target.Play("none");
 					targettest_pressedflag = true;
-					PlayerPrefs.SetInt("targeted_bonus",0);
+					PlayerPrefs.SetInt("target_bonus",0);
 					PlayerPrefs.SetInt("is_target_bonus",1);
 				}
 			}

@@ -29,9 +29,9 @@ public class jitter_fsaa : MonoBehaviour
 			position.x = tempx;
 			x_cam.transform.position = position;
 		}else{
-			tempx = x_cam.transform.position.y;
+			tempx = x_cam.transform.position.x;
 			Vector3 position = x_cam.transform.position;
-			position.y = x_cam.transform.position.y+var_x;
+			position.x = x_cam.transform.position.x+var_x;
 			x_cam.transform.position = position;
 		}
 	}

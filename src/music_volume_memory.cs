@@ -14,9 +14,9 @@ public float tempstore;
 public virtual  void Start () {
  
 tempstore = PlayerPrefs.GetFloat("game_volume");
-// A stored 0, which is also what a missing key gives, is replaced by 0.5.
+// A stored 0, which is also what a missing key gives, is replaced by 50.
 if(tempstore==0)
-tempstore=.5f;
+tempstore=50;
 
 // The stored value is taken as a percent, so 50 gives volume 0.5.
 GetComponent<AudioSource>().volume =tempstore/100;

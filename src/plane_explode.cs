@@ -15,7 +15,6 @@ public class plane_explode : MonoBehaviour {
         plane_body = (GameObject.Find(""));
         crashingplane = GameObject.Find("");
         bigfireball = GameObject.Find("");
-        distanceplanex = plane_body.transform.localPosition.x;
 
         flag = true;
         rigidtruee = true;
@@ -23,6 +22,7 @@ public class plane_explode : MonoBehaviour {
 
     public virtual void Start()
     {
+        distanceplanex = plane_body.transform.localPosition.x;
         flag = true;
     }
 

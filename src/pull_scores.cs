@@ -30,26 +30,26 @@ public bool callhighscore;
       var tempscore = 0;
       // Missing keys read as 0, so any positive score counts as a high score while a slot is
       // empty.
-      tempscore = PlayerPrefs.GetInt("xintscore1");      	     
+      tempscore = PlayerPrefs.GetInt("intscore1");      	     
       // Beating any one of the ten stored scores is enough; order does not matter.
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore2");      	
+      tempscore = PlayerPrefs.GetInt("intscore2");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore3");      	
+      tempscore = PlayerPrefs.GetInt("intscore3");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore4");      	
+      tempscore = PlayerPrefs.GetInt("intscore4");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore5");      	
+      tempscore = PlayerPrefs.GetInt("intscore5");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore6");      	
+      tempscore = PlayerPrefs.GetInt("intscore6");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore7");      	
+      tempscore = PlayerPrefs.GetInt("intscore7");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore8");      	
+      tempscore = PlayerPrefs.GetInt("intscore8");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore9");      	
+      tempscore = PlayerPrefs.GetInt("intscore9");      	
       if ((tempscore) < (newscore)) callhighscore = true;
-      tempscore = PlayerPrefs.GetInt("xintscore10");      	
+      tempscore = PlayerPrefs.GetInt("intscore10");      	
       if ((tempscore) < (newscore)) callhighscore = true;
        
       if (callhighscore) 

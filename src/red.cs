@@ -4,8 +4,8 @@ public class red : MonoBehaviour {
 
 	void Start ()
 	{
-	  // Sets the material to Color.white once when the scene starts.
-	  gameObject.renderer.material.color= Color.white;
+	  // Tints this object's material instance once when the scene starts.
+	  gameObject.renderer.material.color= Color.red;
 	}
 	
 	void Update () 

@@ -76,9 +76,9 @@ public class secondcheck : MonoBehaviour
                     AudioSource.PlayClipAtPoint(passlevelsound, transform.position);
                     AudioSource.PlayClipAtPoint(passlevelvoicemessage, transform.position);
                     int temp2 = PlayerPrefs.GetInt("levels_completed");
-                    // levels_completed is only written when the stored number is higher than this
-                    // level.
-                    if(temp2 > this_level)
+                    // levels_completed is only written when this level is higher than the stored
+                    // number.
+                    if(this_level > temp2)
                     {
                         temp2 = this_level;
                         PlayerPrefs.SetInt("levels_completed", this_level);

@@ -32,8 +32,9 @@ public class test_mousepostions : MonoBehaviour
     }
     public void Update()
     {
-        // Runs only when xpos + ypos differs from ttpos; ttpos is never written here, so it stays
-        // whatever the Inspector sets.
+        xpos = (int)Input.mousePosition.x;
+        ypos = (int)Input.mousePosition.y;
+        // Runs only when xpos + ypos differs from ttpos, the sum stored after the last redraw.
         if (ttpos != xpos + ypos) {
             // Shifts pointer coordinates by 240 and 160 so the markers sit relative to that
             // origin, e.g. xpos 300 puts the x marker at 60.
@@ -188,6 +189,7 @@ public class test_mousepostions : MonoBehaviour
                 s2.y=sizecube2;
                 firebuttonwiggle.transform.localScale=s2;
             }
+            ttpos = xpos + ypos;
         }
     }
 }
