@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -25,14 +26,15 @@ public class JoypadTests : EngineTest
 		return pad;
 	}
 
-	static GameObject[] Buttons<T>(T script) where T : Component
+	/// <summary>Up, down, left, right and fire buttons, given to the script where it has them.</summary>
+	static GameObject[] Buttons(Component script)
 	{
 		string[] names = { "upbuttonwiggle", "downbuttonwiggle", "leftbuttonwiggle", "rightbuttonwiggle", "firebuttonwiggle" };
 		GameObject[] buttons = new GameObject[names.Length];
 		for (int i = 0; i < names.Length; i++)
 		{
 			buttons[i] = Make(names[i]);
-			typeof(T).GetField(names[i]).SetValue(script, buttons[i]);
+			script.GetType().GetField(names[i])?.SetValue(script, buttons[i]);
 		}
 		return buttons;
 	}
@@ -133,5 +135,156 @@ public class JoypadTests : EngineTest
 		Host.SetMouse(82, 140);
 		Frames(1);
 		Assert.Equal(new Vector3(1.2f, 1.2f, 1), buttons[0].transform.localScale);
+	}
+
+	[Fact]
+	public void TouchesShowAsNumbersAndRedCubes()
+	{
+		test_multi_touch_input touch = Attach<test_multi_touch_input>();
+		foreach (string field in new[] { "textObjectx", "textObjectx2", "textObjectx3", "textObjecty", "textObjecty2", "textObjecty3" })
+			typeof(test_multi_touch_input).GetField(field).SetValue(touch, Label(field).gameObject);
+		foreach (string field in new[] { "cubex", "cubey", "cubex1", "cubey1", "cubex2", "cubey2" })
+			typeof(test_multi_touch_input).GetField(field).SetValue(touch, Make(field, typeof(Renderer)));
+		Host.SetTouches(new Vector2(100, 50), new Vector2(300, 200));
+		Frames(1);
+
+		Assert.Equal(new[] { "100", "50", "300", "200" }, new[] { touch.textObjectx, touch.textObjecty, touch.textObjectx2, touch.textObjecty2 }.Select(t => TextOf(t).text));
+		Assert.Equal(-140, touch.cubex.transform.localPosition.x);
+		Assert.Equal(60, touch.cubex1.transform.localPosition.x);
+		Assert.Equal(Color.red, touch.cubex.renderer.material.color);
+		Assert.Equal(Color.red, touch.cubex1.renderer.material.color);
+		Assert.Equal(Color.white, touch.cubex2.renderer.material.color);
+	}
+
+	[Fact]
+	public void AnimationIsIdleForThreeSecondsThenFollowsKeysAndButtons()
+	{
+		place_on_animation_control control = Attach<place_on_animation_control>();
+		control.Anim = Animator("pilot");
+		GameObject[] buttons = Buttons(control);
+		Host.SetKey("left", true);
+		Frames(29, 0.1f);
+		Assert.Equal("idle", control.Anim.state);
+
+		Frames(2, 0.1f);
+		Assert.Equal("back", control.Anim.state);
+		Host.SetKey("left", false);
+		buttons[3].transform.localScale = new Vector3(1.2f, 1.2f, 1);
+		Frames(1, 0.1f);
+		Assert.Equal("fwd", control.Anim.state);
+		buttons[3].transform.localScale = Vector3.one;
+		Frames(1, 0.1f);
+		Assert.Equal("idle", control.Anim.state);
+	}
+
+	[Theory]
+	[InlineData(typeof(direction_control), "left", "leftbuttonwiggle", 0f, 0f, -0.1f)]
+	[InlineData(typeof(direction_control), "right", "rightbuttonwiggle", 0f, 0f, 0.1f)]
+	[InlineData(typeof(direction_Control_back_foward), "up", "upbuttonwiggle", -0.1f, 0f, 0f)]
+	[InlineData(typeof(direction_Control_back_foward), "down", "downbuttonwiggle", 0.1f, 0f, 0f)]
+	[InlineData(typeof(direction_jump), "space", "firebuttonwiggle", 0f, 0.3f, 0f)]
+	public void MoversWaitThreeSecondsThenStepByKeyAndAgainByButton(System.Type script, string key, string buttonField, float x, float y, float z)
+	{
+		GameObject mover = Make("mover", script);
+		Component component = mover.GetComponent(script);
+		Buttons(component);
+		Transform button = ((GameObject)script.GetField(buttonField).GetValue(component)).transform;
+		Vector3 step = new Vector3(x, y, z);
+
+		Host.SetKey(key, true);
+		button.localScale = new Vector3(1.2f, 1.2f, 1);
+		Frames(29, 0.1f);
+		Assert.Equal(Vector3.zero, mover.transform.position);
+		Host.SetKey(key, false);
+		button.localScale = Vector3.one;
+		Frames(3, 0.1f);
+		Assert.Equal(Vector3.zero, mover.transform.position);
+
+		Host.SetKey(key, true);
+		Frames(1, 0.1f);
+		AssertNear(step, mover.transform.position);
+		Host.SetKey(key, false);
+		Frames(2, 0.1f);
+		Host.SetKey(key, true);
+		button.localScale = new Vector3(1.2f, 1.2f, 1);
+		Frames(1, 0.1f);
+		AssertNear(step * 3, mover.transform.position);
+	}
+
+	static void AssertNear(Vector3 expected, Vector3 actual)
+	{
+		Assert.True((expected - actual).magnitude < 1e-4f, expected + " != " + actual);
+	}
+
+	[Fact]
+	public void FireScalesTheObjectAfterThreeSecondsWhileHeld()
+	{
+		fire_action_change fire = Attach<fire_action_change>();
+		fire.currentScale = 1;
+		fire.actionScale = 2;
+		fire.firebuttonwiggle = Make("fire");
+		Host.SetKey("space", true);
+		Frames(29, 0.1f);
+		Assert.Equal(Vector3.one, fire.transform.localScale);
+
+		Frames(2, 0.1f);
+		Assert.Equal(new Vector3(2, 2, 2), fire.transform.localScale);
+		Host.SetKey("space", false);
+		Frames(1, 0.1f);
+		Assert.Equal(Vector3.one, fire.transform.localScale);
+		fire.firebuttonwiggle.transform.localScale = new Vector3(1.2f, 1.2f, 1);
+		Frames(1, 0.1f);
+		Assert.Equal(new Vector3(2, 2, 2), fire.transform.localScale);
+	}
+
+	[Fact]
+	public void EngineSoundPlaysWhileSpaceIsHeld()
+	{
+		GameObject sound = Make("sound", typeof(AudioSource), typeof(audio_effects_up));
+		sound.GetComponent<audio_effects_up>().firebuttonwiggle = Make("fire");
+		Frames(3);
+		Assert.False(sound.audio.isPlaying);
+		Host.SetKey("space", true);
+		Frames(1);
+		Assert.True(sound.audio.isPlaying);
+	}
+
+	[Fact]
+	public void ControlsShowOnlyInLandscapeAndTheCameraHeightFollowsAfterFrame200()
+	{
+		control_rotate rotate = Attach<control_rotate>();
+		rotate.camerazz = Make("camera");
+		rotate.camerazz.transform.localPosition = new Vector3(0, 5, 0);
+		GameObject[] controls = { rotate.firebtn = Make("fire", typeof(Renderer)), rotate.joypad = Make("pad", typeof(Renderer)), rotate.joypad_circle = Make("circle", typeof(Renderer)) };
+		Screen.orientation = ScreenOrientation.Portrait;
+		Frames(26);
+		Assert.All(controls, c => Assert.False(c.renderer.enabled));
+		Assert.Equal(5, rotate.camerazz.transform.localPosition.y);
+
+		Frames(26 * 7);
+		Assert.Equal(1.68f, rotate.camerazz.transform.localPosition.y);
+		Screen.orientation = ScreenOrientation.LandscapeRight;
+		Frames(26);
+		Assert.All(controls, c => Assert.True(c.renderer.enabled));
+		Assert.Equal(5, rotate.camerazz.transform.localPosition.y);
+	}
+
+	[Theory]
+	[InlineData(typeof(fps_tsg_script), true, "FPS: 50")]
+	[InlineData(typeof(fps_tsg_script), false, "")]
+	[InlineData(typeof(fps_test), true, "FPS: 50")]
+	[InlineData(typeof(fps_test), false, "\n")]
+	public void FrameRateShowsWhenTroubleshootingAndIsBlankedOnceOtherwise(System.Type script, bool troubleshoot, string shown)
+	{
+		Text screen = Label("fps_screen", "x");
+		Component fps = Make("fps", script).GetComponent(script);
+		script.GetField("fps_screen").SetValue(fps, screen.gameObject);
+		script.GetField("troubleshoot").SetValue(fps, troubleshoot);
+		Frames(1, 0.02f);
+		Assert.Equal(shown, screen.text);
+
+		screen.text = "x";
+		Frames(1, 0.02f);
+		Assert.Equal(troubleshoot ? shown : "x", screen.text);
 	}
 }

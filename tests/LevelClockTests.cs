@@ -26,4 +26,213 @@ public class LevelClockTests : EngineTest
 		Frames(120);
 		Assert.Equal(kept, PlayerPrefs.GetInt("levels_completed"));
 	}
+
+	static string TextOf(GameObject go) { return go.GetComponent<Text>().text; }
+
+	static level_time_limit Clock(int skill, string enemies)
+	{
+		PlayerPrefs.SetInt("skill_level", skill);
+		level_time_limit clock = Attach<level_time_limit>("clock");
+		clock.firstlevel = true;
+		foreach (string field in new[] { "number_enemy", "message_text", "message_follow", "LARGEMESSAGE" })
+			typeof(level_time_limit).GetField(field).SetValue(clock, Label(field).gameObject);
+		foreach (string field in new[] { "backdrop", "disapearin2sec", "disapearin2sec2", "disapearin2sec3", "disapearin2sec4", "enemymissle", "endfire", "endfire1", "endfire2" })
+			typeof(level_time_limit).GetField(field).SetValue(clock, Make(field, typeof(Renderer)));
+		clock.vessle = Make("vessel");
+		clock.number_enemy.GetComponent<Text>().text = enemies;
+		return clock;
+	}
+
+	static void RunTo(float seconds) { Host.FramesUntil(() => Time.time > seconds, 10000, 0.25f); }
+
+	[Fact]
+	public void ClockWarnsCountsDownAndEndsTheGameAt147Seconds()
+	{
+		PlayerPrefs.SetInt("highscore", 1);
+		level_time_limit clock = Clock(0, "G");
+		RunTo(2);
+		Assert.True(clock.disapearin2sec3.renderer.enabled);
+		RunTo(18);
+		Assert.Equal("Targeted", TextOf(clock.message_text));
+		RunTo(19);
+		Assert.Equal("By ENEMY!", TextOf(clock.message_text));
+		RunTo(20);
+		Assert.Equal("120s", TextOf(clock.message_text));
+		RunTo(26);
+		Assert.Equal("119s", TextOf(clock.message_text));
+
+		RunTo(146.9f);
+		Assert.Equal("", TextOf(clock.LARGEMESSAGE));
+		RunTo(147.1f);
+		Assert.Equal("GAME OVER", TextOf(clock.LARGEMESSAGE));
+		RunTo(147.6f);
+		Assert.True(clock.vessle == null);
+		RunTo(154.9f);
+		Assert.Empty(Host.levelsAsked);
+		RunTo(155.1f);
+		Assert.Equal(new[] { "highscore_enter_name" }, Host.levelsAsked);
+		Assert.Equal("lost", PlayerPrefs.GetString("game"));
+	}
+
+	[Theory]
+	[InlineData(-1, "140s", 0.25f)]
+	[InlineData(1, "100s", 45.25f)]
+	public void SkillMovesTheClockInsteadOfTheLimit(int skill, string shown, float clockAt)
+	{
+		level_time_limit clock = Clock(skill, "G");
+		RunTo(20);
+		Assert.Equal(shown, TextOf(clock.message_text));
+		Assert.Equal(clockAt, clock.timerttt);
+	}
+
+	[Fact]
+	public void NoEnemiesLeftStopsTheCountdownAndNoRecordEndsLost()
+	{
+		level_time_limit clock = Clock(0, "0");
+		RunTo(30);
+		Assert.Equal("120s", TextOf(clock.message_text));
+		RunTo(155.1f);
+		Assert.Equal(new[] { "lost_Game" }, Host.levelsAsked);
+	}
+
+	[Theory]
+	[InlineData("0", false)]
+	[InlineData("3", true)]
+	public void WinShowsAtOnceAndTwelveSecondsLaterSavesTheLevelAndMovesOn(string enemies, bool showPassed)
+	{
+		Application.LoadLevel("l3_optimise");
+		secondcheck check = Check(enemies);
+		check.Showpassed = showPassed;
+		check.this_level = 3;
+		check.levelloadatendifpassed = "l4_optimise";
+		Frames(20, 0.1f);
+		Assert.Equal("YOU WIN LEVEL!", TextOf(check.largemessage));
+		Assert.Equal("win", PlayerPrefs.GetString("game"));
+		check.timeleft.GetComponent<Text>().text = "5";
+
+		Frames(110, 0.1f);
+		Assert.Single(Host.levelsAsked);
+		Assert.InRange(Host.FramesUntil(() => Host.levelsAsked.Count > 1, 20, 0.1f), 1, 19);
+		Assert.Equal("l3_optimise", PlayerPrefs.GetString("last_level"));
+		Assert.Equal(3, PlayerPrefs.GetInt("level_number"));
+		Assert.Equal("87s", PlayerPrefs.GetString("seconds_left"));
+		Assert.Equal("l4_optimise", Host.levelsAsked[1]);
+	}
+
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void TallyAddsTheMissilesAndSecondsThenShowsTheLevelsReached(bool tsg)
+	{
+		PlayerPrefs.SetInt("missles_count_level", 2);
+		PlayerPrefs.SetInt("player1_score", 1000);
+		PlayerPrefs.SetString("seconds_left", "87s");
+		PlayerPrefs.SetInt("level_number", 3);
+		setup_levels tally = Attach<setup_levels>();
+		tally.tsg = tsg;
+		tally.bonus_screen = Label("bonus").gameObject;
+		tally.bonus_5000 = Label("5000").gameObject;
+		tally.game_score = Label("score").gameObject;
+		tally.fullversionbutton = Make("full");
+		GameObject[] buttons = new GameObject[18];
+		for (int i = 1; i <= 17; i++)
+			typeof(setup_levels).GetField("bbuttonl" + i).SetValue(tally, buttons[i] = Make("level" + i));
+		RunTo(5.9f);
+		Assert.Equal("", TextOf(tally.game_score));
+		RunTo(6.1f);
+		Assert.Equal("00006000", TextOf(tally.game_score));
+		RunTo(7.1f);
+		Assert.Equal("00011000", TextOf(tally.game_score));
+		RunTo(15.9f);
+		Assert.Equal("00011000", TextOf(tally.game_score));
+		Assert.Equal(tsg, buttons[17].active);
+
+		Host.FramesUntil(() => TextOf(tally.game_score) != "00011000", 10, 0.25f);
+		Assert.Equal("00011015", TextOf(tally.game_score));
+		Assert.Equal(11015, PlayerPrefs.GetInt("player1_score"));
+		Assert.False(buttons[1].active);
+		RunTo(120);
+		Assert.Equal(1000 + 10000 + 87 * 15, PlayerPrefs.GetInt("player1_score"));
+		for (int i = 1; i <= 17; i++) Assert.Equal(tsg || i <= 4, buttons[i].active);
+	}
+
+	static GameObject BonusStrip()
+	{
+		GameObject strip = Make("Bonus1");
+		Label("target").transform.parent = strip.transform;
+		Label("speedup").transform.parent = strip.transform;
+		return strip;
+	}
+
+	[Theory]
+	[InlineData(1, 0, "1", "")]
+	[InlineData(0, 1, "", "1")]
+	public void StoredBonusesLightTheirButtonsOnTheFirstUpdate(int target, int speedup, string targetText, string speedupText)
+	{
+		PlayerPrefs.SetInt("target_bonus", target);
+		PlayerPrefs.SetInt("speedup_bonus", speedup);
+		PlayerPrefs.SetInt("is_speed_bonus", 1);
+		PlayerPrefs.SetInt("is_target_bonus", 1);
+		BonusStrip();
+		bonus_enable bonus = Attach<bonus_enable>();
+		bonus.Anim_target = Make("target anim", typeof(Animator)).GetComponent<Animator>();
+		bonus.Anim_speedup = Make("speedup anim", typeof(Animator)).GetComponent<Animator>();
+		level_select_targeted targeted = Attach<level_select_targeted>();
+		targeted.Anim_speedup = Make("select target", typeof(Animator)).GetComponent<Animator>();
+		level_select_speed_up speed = Attach<level_select_speed_up>();
+		speed.Anim_speedup = Make("select speed", typeof(Animator)).GetComponent<Animator>();
+		Frames(1);
+
+		Assert.Equal(targetText, TextOf(bonus.target));
+		Assert.Equal(speedupText, TextOf(bonus.speedup));
+		Assert.Equal(target == 1 ? "active" : "none", bonus.Anim_target.state);
+		Assert.Equal(speedup == 1 ? "active" : "none", bonus.Anim_speedup.state);
+		Assert.Equal(target == 1 ? "active" : null, targeted.Anim_speedup.state);
+		Assert.Equal(speedup == 1 ? "active" : null, speed.Anim_speedup.state);
+		Assert.Equal(0, PlayerPrefs.GetInt("is_speed_bonus") + PlayerPrefs.GetInt("is_target_bonus"));
+	}
+
+	[Fact]
+	public void BonusButtonsWriteOne()
+	{
+		GameObject strip = BonusStrip();
+		button_behaviour buttons = Attach<button_behaviour>();
+		buttons.change_speedx();
+		buttons.change_targetingx();
+		Assert.Equal("1", TextOf(GameObject.Find("Bonus1/speedup")));
+		Assert.Equal("1", TextOf(GameObject.Find("Bonus1/target")));
+	}
+
+	[Fact]
+	public void TargetBonusLocksOnForSevenSecondsThenFiresTheLaserForFour()
+	{
+		PlayerPrefs.SetInt("is_target_bonus", 1);
+		PlayerPrefs.SetInt("target_bonus", 1);
+		aquired_detect_and_firing aim = Attach<aquired_detect_and_firing>();
+		aim.Anim_target = Make("target anim", typeof(Animator)).GetComponent<Animator>();
+		aim.bonusSound = new AudioClip();
+		aim.cylinder_attached = Make("laser", typeof(Renderer));
+		aim.cylinder_attached.renderer.enabled = false;
+		Host.SetMouse(400, 300);
+		Frames(8, 0.1f);
+		Assert.Equal("target_aquired", aim.Anim_target.state);
+		Assert.Equal(new[] { aim.bonusSound }, Host.clipsPlayed);
+		Assert.Equal(0, PlayerPrefs.GetInt("is_target_bonus") + PlayerPrefs.GetInt("target_bonus"));
+		Assert.Equal(0, aim.transform.localPosition.x);
+
+		Host.SetMouse(230, 170);
+		Frames(1, 0.1f);
+		Assert.Equal(new Vector3(67.5f, 72.5f, 0), aim.transform.localPosition);
+		Frames(66, 0.1f);
+		Assert.False(aim.cylinder_attached.renderer.enabled);
+		Host.FramesUntil(() => aim.cylinder_attached.renderer.enabled, 5, 0.1f);
+		Assert.True(aim.cylinder_attached.renderer.enabled);
+		Assert.Equal("none", aim.Anim_target.state);
+		Frames(20, 0.1f);
+		Assert.True(aim.cylinder_attached.transform.localScale.x > 30000);
+
+		Frames(30, 0.1f);
+		Assert.False(aim.cylinder_attached.renderer.enabled);
+		Assert.Equal(new Vector3(6000, 1, 6000), aim.cylinder_attached.transform.localScale);
+	}
 }
