@@ -32,6 +32,11 @@ public abstract class EngineTest
 		return new GameObject(name).AddComponent<T>();
 	}
 
+	protected static void AssertNear(Vector3 expected, Vector3 actual)
+	{
+		Assert.True((expected - actual).magnitude < 1e-3f, expected + " != " + actual);
+	}
+
 	protected static void Frames(int count, float seconds = 1f / 60)
 	{
 		for (int i = 0; i < count; i++) Host.Frame(seconds);

@@ -211,11 +211,6 @@ public class JoypadTests : EngineTest
 		AssertNear(step * 3, mover.transform.position);
 	}
 
-	static void AssertNear(Vector3 expected, Vector3 actual)
-	{
-		Assert.True((expected - actual).magnitude < 1e-4f, expected + " != " + actual);
-	}
-
 	[Fact]
 	public void FireScalesTheObjectAfterThreeSecondsWhileHeld()
 	{
