@@ -83,35 +83,27 @@ namespace UnityEngine
 			Time.frameTime = seconds;
 			Time.time += Time.deltaTime;
 			Time.realtimeSinceStartup += seconds;
-			foreach (MonoBehaviour b in Running().Where(b => !b.started).ToList())
+			foreach (MonoBehaviour b in Running(false))
 			{
 				b.started = true;
 				Call(b, "Start");
 			}
-			foreach (MonoBehaviour b in Running()) Call(b, "Update");
-			foreach (MonoBehaviour b in Running())
+			foreach (MonoBehaviour b in Running(true)) Call(b, "Update");
+			foreach (MonoBehaviour b in Running(true))
 				foreach (Coroutine c in b.coroutines.ToList())
 					if (c.Due && !c.Step()) b.coroutines.Remove(c);
-			foreach (MonoBehaviour b in Running()) Call(b, "LateUpdate");
+			foreach (MonoBehaviour b in Running(true)) Call(b, "LateUpdate");
 			foreach (Object o in toDestroy) Remove(o);
 			toDestroy.Clear();
 			Input.wentDown.Clear();
 		}
 
-		/// <summary>Runs frames until the condition holds, at most limit of them; returns how many ran.</summary>
-		public static int FramesUntil(Func<bool> condition, int limit, float seconds = 1f / 60)
-		{
-			int frames = 0;
-			while (!condition() && frames < limit) { Frame(seconds); frames++; }
-			return frames;
-		}
-
-		/// <summary>The enabled scripts of active objects, taken before the pass starts.</summary>
-		static List<MonoBehaviour> Running()
+		/// <summary>The enabled scripts of active objects that have (or have not) started, taken before the pass.</summary>
+		static List<MonoBehaviour> Running(bool started)
 		{
 			return scene.Where(go => go.activeInHierarchy)
 				.SelectMany(go => go.components.OfType<MonoBehaviour>())
-				.Where(b => b.enabled && !b.destroyed).ToList();
+				.Where(b => b.enabled && !b.destroyed && b.started == started).ToList();
 		}
 
 		static void Call(MonoBehaviour b, string method)

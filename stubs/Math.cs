@@ -259,6 +259,6 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return generator.Next(min, max); }
 
 		/// <summary>Both ends included.</summary>
-		public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
+		public static float Range(float min, float max) { return min + (float)(generator.Next() / (double)(int.MaxValue - 1)) * (max - min); }
 	}
 }

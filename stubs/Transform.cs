@@ -69,11 +69,8 @@ namespace UnityEngine
 			set { rotation = Quaternion.LookRotation(value); }
 		}
 
-		/// <summary>Moves along the object's own axes, or the world's.</summary>
-		public void Translate(Vector3 translation, Space relativeTo = Space.Self)
-		{
-			position += relativeTo == Space.Self ? rotation * translation : translation;
-		}
+		/// <summary>Moves along the object's own axes.</summary>
+		public void Translate(Vector3 translation) { position += rotation * translation; }
 
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 

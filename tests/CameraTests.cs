@@ -84,15 +84,15 @@ public class CameraTests : EngineTest
 	public void CameraScriptsMoveOnlyInsideTheirTimeWindows()
 	{
 		camera_behaviorscrip cam = Attach<camera_behaviorscrip>();
-		Host.FramesUntil(() => cam.timetest > 2.9f, 100, 0.1f);
+		FramesUntil(() => cam.timetest > 2.9f, 100, 0.1f);
 		Assert.Equal(Vector3.zero, cam.transform.position);
-		Host.FramesUntil(() => cam.timetest > 3.05f, 100, 0.1f);
+		FramesUntil(() => cam.timetest > 3.05f, 100, 0.1f);
 		Assert.True(cam.transform.position.z > 0);
 		Assert.Equal(0, cam.transform.position.y);
-		Host.FramesUntil(() => cam.timetest > 15.05f, 200, 0.1f);
+		FramesUntil(() => cam.timetest > 15.05f, 200, 0.1f);
 		Assert.Equal(10, cam.transform.position.y);
 		Vector3 at = cam.transform.position;
-		Host.FramesUntil(() => cam.timetest > 22.05f, 200, 0.1f);
+		FramesUntil(() => cam.timetest > 22.05f, 200, 0.1f);
 		Vector3 end = cam.transform.position;
 		Frames(20, 0.1f);
 		Assert.NotEqual(at, end);
@@ -105,11 +105,11 @@ public class CameraTests : EngineTest
 		story_rocket_War_camera_motion story = Attach<story_rocket_War_camera_motion>();
 		story.loading_t_38_bold_yel = Label("notice").gameObject;
 		story.general_talking = Make("general", typeof(Animator)).GetComponent<Animator>();
-		Host.FramesUntil(() => story.timetest > 15.9f, 200, 0.1f);
+		FramesUntil(() => story.timetest > 15.9f, 200, 0.1f);
 		Assert.Null(story.general_talking.state);
 		Frames(2, 0.1f);
 		Assert.Equal("talking", story.general_talking.state);
-		Host.FramesUntil(() => story.timetest > 29.9f, 200, 0.1f);
+		FramesUntil(() => story.timetest > 29.9f, 200, 0.1f);
 		Assert.Empty(Host.levelsAsked);
 		Frames(2, 0.1f);
 		Assert.Equal("4", Host.levelsAsked[0]);
@@ -163,11 +163,11 @@ public class CameraTests : EngineTest
 		Frames(1, 0.1f);
 		Assert.Equal("idle2", poo.Anim.state);
 		Assert.Equal(-7, poo.transform.localPosition.z);
-		Host.FramesUntil(() => poo.timert > 20, 300, 0.1f);
+		FramesUntil(() => poo.timert > 20, 300, 0.1f);
 		Assert.InRange(poo.transform.localPosition.z, 6.8f, 7);
-		Host.FramesUntil(() => poo.timert > 30.05f, 300, 0.1f);
+		FramesUntil(() => poo.timert > 30.05f, 300, 0.1f);
 		Assert.Equal("poo", poo.Anim.state);
-		Host.FramesUntil(() => poo.timert > 34.9f, 300, 0.1f);
+		FramesUntil(() => poo.timert > 34.9f, 300, 0.1f);
 		Assert.Empty(Host.levelsAsked);
 		Frames(2, 0.1f);
 		Assert.Equal("story2", Host.levelsAsked[0]);

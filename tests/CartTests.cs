@@ -50,7 +50,7 @@ public class CartTests : EngineTest
 		Assert.Equal(350, loop.transform.eulerAngles.x, 2);
 		Assert.Equal(1, track.transform.eulerAngles.x, 3);
 
-		Host.FramesUntil(() => PlayerPrefs.GetInt("inloop") == 0, 100, 0.1f);
+		FramesUntil(() => PlayerPrefs.GetInt("inloop") == 0, 100, 0.1f);
 		Assert.InRange(loop.loop, 365, 375);
 		Assert.Equal(8, loop.transform.localPosition.x);
 		Assert.Equal(0, loop.transform.localRotation.x);

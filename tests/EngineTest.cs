@@ -37,6 +37,14 @@ public abstract class EngineTest
 		Assert.True((expected - actual).magnitude < 1e-3f, expected + " != " + actual);
 	}
 
+	/// <summary>Runs frames until the condition holds, at most limit of them; returns how many ran.</summary>
+	protected static int FramesUntil(System.Func<bool> condition, int limit, float seconds = 1f / 60)
+	{
+		int frames = 0;
+		while (!condition() && frames < limit) { Host.Frame(seconds); frames++; }
+		return frames;
+	}
+
 	protected static void Frames(int count, float seconds = 1f / 60)
 	{
 		for (int i = 0; i < count; i++) Host.Frame(seconds);

@@ -60,7 +60,7 @@ public class IntroTests : EngineTest
 
 		Frames(1, 0.25f);
 		Assert.Equal("", text.text);
-		Host.FramesUntil(() => Time.time >= 3, 100, 0.25f);
+		FramesUntil(() => Time.time >= 3, 100, 0.25f);
 		Assert.Equal("", text.text);
 		Frames(1, 0.25f);
 		Assert.Equal("PRESS START", text.text);

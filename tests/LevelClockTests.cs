@@ -43,7 +43,7 @@ public class LevelClockTests : EngineTest
 		return clock;
 	}
 
-	static void RunTo(float seconds) { Host.FramesUntil(() => Time.time > seconds, 10000, 0.25f); }
+	static void RunTo(float seconds) { FramesUntil(() => Time.time > seconds, 10000, 0.25f); }
 
 	[Fact]
 	public void ClockWarnsCountsDownAndEndsTheGameAt147Seconds()
@@ -112,7 +112,7 @@ public class LevelClockTests : EngineTest
 
 		Frames(110, 0.1f);
 		Assert.Single(Host.levelsAsked);
-		Assert.InRange(Host.FramesUntil(() => Host.levelsAsked.Count > 1, 20, 0.1f), 1, 19);
+		Assert.InRange(FramesUntil(() => Host.levelsAsked.Count > 1, 20, 0.1f), 1, 19);
 		Assert.Equal("l3_optimise", PlayerPrefs.GetString("last_level"));
 		Assert.Equal(3, PlayerPrefs.GetInt("level_number"));
 		Assert.Equal("87s", PlayerPrefs.GetString("seconds_left"));
@@ -147,7 +147,7 @@ public class LevelClockTests : EngineTest
 		Assert.Equal("00011000", TextOf(tally.game_score));
 		Assert.Equal(tsg, buttons[17].active);
 
-		Host.FramesUntil(() => TextOf(tally.game_score) != "00011000", 10, 0.25f);
+		FramesUntil(() => TextOf(tally.game_score) != "00011000", 10, 0.25f);
 		Assert.Equal("00011015", TextOf(tally.game_score));
 		Assert.Equal(11015, PlayerPrefs.GetInt("player1_score"));
 		Assert.False(buttons[1].active);
@@ -225,7 +225,7 @@ public class LevelClockTests : EngineTest
 		Assert.Equal(new Vector3(67.5f, 72.5f, 0), aim.transform.localPosition);
 		Frames(66, 0.1f);
 		Assert.False(aim.cylinder_attached.renderer.enabled);
-		Host.FramesUntil(() => aim.cylinder_attached.renderer.enabled, 5, 0.1f);
+		FramesUntil(() => aim.cylinder_attached.renderer.enabled, 5, 0.1f);
 		Assert.True(aim.cylinder_attached.renderer.enabled);
 		Assert.Equal("none", aim.Anim_target.state);
 		Frames(20, 0.1f);

@@ -78,7 +78,7 @@ public class MenuTests : EngineTest
 	public void HalfSecondLoaderAsksOnceOnTheFirstFramePastHalfASecond()
 	{
 		Attach<load_afeter_2seconds>().leveltoload = "next";
-		Host.FramesUntil(() => Time.time >= 0.5f, 100, 0.125f);
+		FramesUntil(() => Time.time >= 0.5f, 100, 0.125f);
 		Assert.Empty(Host.levelsAsked);
 		Frames(1, 0.125f);
 		Assert.Equal(new[] { "next" }, Host.levelsAsked);

@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>J11: the enemies' cycles and the scenery that shows, hides or sways from what it watches.</summary>
 public class SceneryTests : EngineTest
 {
-	static void RunTo(System.Func<float> clock, float seconds) { Host.FramesUntil(() => clock() > seconds, 10000, 0.1f); }
+	static void RunTo(System.Func<float> clock, float seconds) { FramesUntil(() => clock() > seconds, 10000, 0.1f); }
 
 	[Fact]
 	public void ChopperClimbsFliesInAndSwitchesItsColliderOnItsSixtySecondCycle()
@@ -73,7 +73,7 @@ public class SceneryTests : EngineTest
 		Frames(10, 0.1f);
 		AssertNear(new Vector3(1, 100.5f, 0), drop.transform.localPosition);
 		Assert.True(chutes[0].rigidbody.isKinematic);
-		Assert.InRange(Host.FramesUntil(() => chutes[0].transform.localPosition.y > 0, 20, 0.1f), 5, 7);
+		Assert.InRange(FramesUntil(() => chutes[0].transform.localPosition.y > 0, 20, 0.1f), 5, 7);
 		Assert.Equal(new[] { 297.8049f, 282.02f, 271.3f }, new[] { chutes[0], chutes[1], chutes[2] }.Select(c => c.transform.localPosition.y));
 		Assert.All(chutes, c => Assert.False(c.rigidbody.isKinematic));
 		Assert.Equal(0, drop.bigfireball.transform.localPosition.y);
@@ -109,10 +109,10 @@ public class SceneryTests : EngineTest
 		Assert.Equal(0, spider.transform.localPosition.x);
 
 		spider.mainobject.renderer.enabled = false;
-		Host.FramesUntil(() => spider.dir == 1, 200, 0.1f);
+		FramesUntil(() => spider.dir == 1, 200, 0.1f);
 		Assert.InRange(spider.locatei, -0.51f, 0);
 		Assert.Equal(spider.locatei, spider.transform.localPosition.x);
-		Host.FramesUntil(() => spider.dir == 0, 200, 0.1f);
+		FramesUntil(() => spider.dir == 0, 200, 0.1f);
 		Assert.InRange(spider.locatei, 40, 40.51f);
 	}
 
