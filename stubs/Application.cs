@@ -35,7 +35,7 @@ namespace UnityEngine
 	{
 		public static int width { get; internal set; }
 		public static int height { get; internal set; }
-		public static bool fullScreen { get; internal set; }
+		internal static bool fullScreen { get; set; }
 		public static ScreenOrientation orientation { get; set; }
 		public static int sleepTimeout { get; set; }
 
@@ -67,6 +67,6 @@ namespace UnityEngine
 	public sealed class AddComponentMenu : Attribute
 	{
 		public AddComponentMenu(string menuName) { this.menuName = menuName; }
-		public string menuName { get; }
+		internal string menuName { get; }
 	}
 }

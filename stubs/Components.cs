@@ -31,8 +31,7 @@ namespace UnityEngine
 		public void SetColor(string propertyName, Color value) { colors[propertyName] = value; }
 		public Color GetColor(string propertyName) { return colors.TryGetValue(propertyName, out Color c) ? c : new Color(0, 0, 0, 0); }
 		public void SetFloat(string propertyName, float value) { floats[propertyName] = value; }
-		/// <summary>Host side: reads what SetFloat set.</summary>
-		public float GetFloat(string propertyName) { return floats.TryGetValue(propertyName, out float f) ? f : 0; }
+		internal float GetFloat(string propertyName) { return floats.TryGetValue(propertyName, out float f) ? f : 0; }
 	}
 
 	public class Renderer : Component

@@ -63,8 +63,6 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		bool activeSelf = true;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -87,9 +85,6 @@ namespace UnityEngine
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Collider collider { get { return GetComponent<Collider>(); } }
-		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
 		public T AddComponent<T>() where T : Component
 		{
@@ -160,10 +155,9 @@ namespace UnityEngine
 
 		public Renderer renderer { get { return owner.renderer; } }
 		public AudioSource audio { get { return owner.audio; } }
-		public Rigidbody rigidbody { get { return owner.rigidbody; } }
-		public Camera camera { get { return owner.camera; } }
-		public Collider collider { get { return owner.collider; } }
-		public ParticleEmitter particleEmitter { get { return owner.particleEmitter; } }
+		public Camera camera { get { return GetComponent<Camera>(); } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
+		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }

@@ -43,7 +43,7 @@ public class CameraTests : EngineTest
 		look.target = target.transform;
 		look.smooth = smooth;
 		Frames(1);
-		Assert.True(look.rigidbody.freezeRotation);
+		Assert.True(look.GetComponent<Rigidbody>().freezeRotation);
 		Assert.True(smooth == (look.transform.forward.x < 0.9f));
 		Frames(frames);
 		AssertNear(new Vector3(1, 0, 0), look.transform.forward);

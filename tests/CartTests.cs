@@ -30,7 +30,7 @@ public class CartTests : EngineTest
 		cart.gameObject.SendMessage("OnCollisionEnter", new Collision(Make("rock")));
 		Frames(1, 0.1f);
 		Assert.Equal(1, PlayerPrefs.GetInt("inloop"));
-		Assert.True(cart.rigidbody.isKinematic);
+		Assert.True(cart.gameObject.rigidbody.isKinematic);
 		float z = cart.parentformoveing.transform.localPosition.z;
 		Frames(10, 0.1f);
 		Assert.Equal(z, cart.parentformoveing.transform.localPosition.z);
@@ -76,7 +76,7 @@ public class CartTests : EngineTest
 		Frames(2, 0.1f);
 		Assert.True(cart.transform.localPosition.y < top);
 
-		cart.gameObject.SendMessage("OnTriggerEnter", Make("ground", typeof(Collider)).collider);
+		cart.gameObject.SendMessage("OnTriggerEnter", Hitter("ground"));
 		Assert.Equal(0, PlayerPrefs.GetInt("buttonjump"));
 		Assert.Single(Host.clipsPlayed);
 		Frames(1, 0.1f);

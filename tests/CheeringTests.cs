@@ -82,7 +82,7 @@ public class CheeringTests : EngineTest
 		Frames(1);
 		Assert.True(music.audio.isPlaying);
 
-		sim.gameObject.SendMessage("OnTriggerEnter", Make("rock", typeof(Collider)).collider);
+		sim.gameObject.SendMessage("OnTriggerEnter", Hitter("rock"));
 		Assert.Equal(new[] { sim.explodeSound }, Host.clipsPlayed);
 	}
 }

@@ -27,6 +27,9 @@ public abstract class EngineTest
 		return label;
 	}
 
+	/// <summary>The collider of a new object: what a trigger or hit message carries.</summary>
+	protected static Collider Hitter(string name) { return Make(name, typeof(Collider)).GetComponent<Collider>(); }
+
 	protected static T Attach<T>(string name = "script") where T : Component
 	{
 		return new GameObject(name).AddComponent<T>();

@@ -25,7 +25,7 @@ public class HitTests : EngineTest
 		Frames(1);
 		Assert.False(explode.flag);
 
-		plane.SendMessage("OnTriggerEnter", Make("rock", typeof(Collider)).collider);
+		plane.SendMessage("OnTriggerEnter", Hitter("rock"));
 		Frames(1);
 		Assert.True(plane.rigidbody.isKinematic);
 		Assert.True(crashing == null);
@@ -56,7 +56,7 @@ public class HitTests : EngineTest
 		Frames(1, 0.1f);
 		Assert.False(target.fire_explode.renderer.enabled);
 
-		target.gameObject.SendMessage("OnTriggerEnter", rock.collider);
+		target.gameObject.SendMessage("OnTriggerEnter", rock.GetComponent<Collider>());
 		Assert.Equal("F", TextOf(target.count_enemies));
 		Assert.Equal("150", TextOf(target.add_to_this_game_points));
 		Assert.Equal(150, PlayerPrefs.GetInt("player1_score"));
@@ -82,7 +82,7 @@ public class HitTests : EngineTest
 	{
 		destroy_hit target = Target(before);
 		Frames(1);
-		target.gameObject.SendMessage("OnTriggerEnter", Make("Rock", typeof(Collider)).collider);
+		target.gameObject.SendMessage("OnTriggerEnter", Hitter("Rock"));
 		Assert.Equal(after, TextOf(target.count_enemies));
 	}
 
@@ -92,7 +92,7 @@ public class HitTests : EngineTest
 		destroy_hit target = Target("5");
 		GameObject coin = Make("Coin", typeof(Collider));
 		Frames(1);
-		target.gameObject.SendMessage("OnTriggerEnter", coin.collider);
+		target.gameObject.SendMessage("OnTriggerEnter", coin.GetComponent<Collider>());
 		Frames(1);
 		Assert.True(coin != null);
 
@@ -135,8 +135,8 @@ public class HitTests : EngineTest
 		GameObject[] removedThemselves = { Make("ready", typeof(destroy_ready)), Make("chute", typeof(parchutelands)), soda.gameObject, gull.gameObject };
 		Frames(1);
 
-		foreach (GameObject go in new[] { ground }.Concat(removedThemselves)) go.SendMessage("OnTriggerEnter", Make("hitter", typeof(Collider)).collider);
-		ground.SendMessage("OnTriggerEnter", rock.collider);
+		foreach (GameObject go in new[] { ground }.Concat(removedThemselves)) go.SendMessage("OnTriggerEnter", Hitter("hitter"));
+		ground.SendMessage("OnTriggerEnter", rock.GetComponent<Collider>());
 		Frames(1);
 		Assert.True(rock == null);
 		Assert.True(ground != null);
@@ -154,8 +154,8 @@ public class HitTests : EngineTest
 		spider.object_enable.renderer.enabled = false;
 		Frames(1, 0.1f);
 
-		spider.gameObject.SendMessage("OnTriggerEnter", Make("boot", typeof(Collider)).collider);
-		spider.gameObject.SendMessage("OnTriggerEnter", Make("boot", typeof(Collider)).collider);
+		spider.gameObject.SendMessage("OnTriggerEnter", Hitter("boot"));
+		spider.gameObject.SendMessage("OnTriggerEnter", Hitter("boot"));
 		Frames(1, 0.1f);
 		Assert.Equal(0.5f, spider.transform.localScale.y, 4);
 		Assert.Single(Host.clipsPlayed);

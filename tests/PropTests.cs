@@ -131,19 +131,19 @@ public class PropTests : EngineTest
 	{
 		GameObject rain = Make("rain", typeof(ParticleEmitter), typeof(rainscript));
 		rain.GetComponent<rainscript>().explosionObject = Make("splash").transform;
-		rain.particleEmitter.particles = new[] {
+		rain.GetComponent<ParticleEmitter>().particles = new[] {
 			new Particle { position = new Vector3(1, 0, 0), energy = 5 },
 			new Particle { position = new Vector3(2, 0, 0), energy = 15 },
 			new Particle { position = new Vector3(3, 0, 0), energy = 20 } };
 		Frames(1);
 
-		Particle kept = Assert.Single(rain.particleEmitter.particles);
+		Particle kept = Assert.Single(rain.GetComponent<ParticleEmitter>().particles);
 		Assert.Equal(5, kept.energy);
 		GameObject first = GameObject.Find("splash(Clone)");
 		Assert.Equal(new Vector3(2, 0, 0), first.transform.position);
 		first.name = "seen";
 		Assert.Equal(new Vector3(3, 0, 0), GameObject.Find("splash(Clone)").transform.position);
 		Frames(1);
-		Assert.Single(rain.particleEmitter.particles);
+		Assert.Single(rain.GetComponent<ParticleEmitter>().particles);
 	}
 }

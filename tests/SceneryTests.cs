@@ -30,9 +30,9 @@ public class SceneryTests : EngineTest
 		Assert.Equal(z - 25, chopper.transform.localPosition.z, 3);
 
 		RunTo(() => chopper.timer, 30.05f);
-		Assert.False(chopper.colider_disable_control.collider.enabled);
+		Assert.False(chopper.colider_disable_control.GetComponent<Collider>().enabled);
 		RunTo(() => chopper.timer, 50.05f);
-		Assert.True(chopper.colider_disable_control.collider.enabled);
+		Assert.True(chopper.colider_disable_control.GetComponent<Collider>().enabled);
 
 		chopper.colider_disable_control.renderer.enabled = false;
 		Vector3 held = chopper.transform.localPosition;

@@ -145,7 +145,7 @@ public class ScoreAndCoinsTests : EngineTest
 		pickup.speedupsound = new AudioClip();
 		Frames(1);
 
-		pickup.gameObject.SendMessage("OnTriggerEnter", Make(hitter, typeof(Collider)).collider);
+		pickup.gameObject.SendMessage("OnTriggerEnter", Hitter(hitter));
 		bool hit = added > 0;
 		Assert.Equal(500 + added, PlayerPrefs.GetInt("score"));
 		Assert.Equal(hit, pickup.textSpeedup.active);

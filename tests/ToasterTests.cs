@@ -35,7 +35,7 @@ public class ToasterTests : EngineTest
 		toaster.gameObject.SendMessage("OnMouseDown", null);
 		Assert.True(toaster.power);
 		Assert.Same(Shader.Find("Self-Illumin/Diffuse"), toaster.renderer.material.shader);
-		toaster.grill.SendMessage("OnTriggerStay", toast.collider);
+		toaster.grill.SendMessage("OnTriggerStay", toast.GetComponent<Collider>());
 		Assert.Empty(toast.rigidbody.forces);
 		Assert.True(toast.renderer.material.color.r < 1);
 
@@ -50,7 +50,7 @@ public class ToasterTests : EngineTest
 		Frames(60);
 		Assert.Equal(1, toaster.handle.transform.localPosition.y, 3);
 
-		toaster.grill.SendMessage("OnTriggerStay", toast.collider);
+		toaster.grill.SendMessage("OnTriggerStay", toast.GetComponent<Collider>());
 		Assert.Equal(new[] { new Vector3(0, 50, 0) }, toast.rigidbody.forces);
 		Assert.Empty(toast.rigidbody.torques);
 		Frames(16);
@@ -80,7 +80,7 @@ public class ToasterTests : EngineTest
 		float before = 1;
 		for (int i = 0; i < 3; i++)
 		{
-			toaster.grill.SendMessage("OnTriggerStay", toast.collider);
+			toaster.grill.SendMessage("OnTriggerStay", toast.GetComponent<Collider>());
 			Assert.True(toast.renderer.material.color.r < before);
 			before = toast.renderer.material.color.r;
 		}
