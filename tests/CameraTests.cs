@@ -104,7 +104,7 @@ public class CameraTests : EngineTest
 	{
 		story_rocket_War_camera_motion story = Attach<story_rocket_War_camera_motion>();
 		story.loading_t_38_bold_yel = Label("notice").gameObject;
-		story.general_talking = Make("general", typeof(Animator)).GetComponent<Animator>();
+		story.general_talking = Animator("general");
 		FramesUntil(() => story.timetest > 15.9f, 200, 0.1f);
 		Assert.Null(story.general_talking.state);
 		Frames(2, 0.1f);
@@ -159,7 +159,7 @@ public class CameraTests : EngineTest
 	public void PooSceneMovesAtItsTimesAndAsksForTheNextStory()
 	{
 		animate_poo poo = Attach<animate_poo>();
-		poo.Anim = Make("bird", typeof(Animator)).GetComponent<Animator>();
+		poo.Anim = Animator("bird");
 		Frames(1, 0.1f);
 		Assert.Equal("idle2", poo.Anim.state);
 		Assert.Equal(-7, poo.transform.localPosition.z);
@@ -177,7 +177,7 @@ public class CameraTests : EngineTest
 	public void StoryTwoHidesAndStartsTheDiscussionAfterItsTime()
 	{
 		story2_script story = Make("general", typeof(Renderer), typeof(story2_script)).GetComponent<story2_script>();
-		story.Anim = Make("anim", typeof(Animator)).GetComponent<Animator>();
+		story.Anim = Animator("anim");
 		story.timetoshow = 2;
 		Frames(19, 0.1f);
 		Assert.True(story.renderer.enabled);

@@ -30,6 +30,11 @@ public abstract class EngineTest
 	/// <summary>The collider of a new object: what a trigger or hit message carries.</summary>
 	protected static Collider Hitter(string name) { return Make(name, typeof(Collider)).GetComponent<Collider>(); }
 
+	/// <summary>The text of an object's UI Text.</summary>
+	protected static string TextOf(GameObject go) { return go.GetComponent<Text>().text; }
+
+	protected static Animator Animator(string name) { return Make(name, typeof(Animator)).GetComponent<Animator>(); }
+
 	protected static T Attach<T>(string name = "script") where T : Component
 	{
 		return new GameObject(name).AddComponent<T>();

@@ -40,13 +40,11 @@ public class HitTests : EngineTest
 		target.show_pit_explode = Make("pit", typeof(Renderer));
 		target.fire_explode = Make("fire", typeof(Renderer));
 		target.fire_explode_2 = Make("fire2", typeof(Renderer));
-		target.Anim = Make("a1", typeof(Animator)).GetComponent<Animator>();
-		target.Anim2 = Make("a2", typeof(Animator)).GetComponent<Animator>();
-		target.Anim3 = Make("a3", typeof(Animator)).GetComponent<Animator>();
+		target.Anim = Animator("a1");
+		target.Anim2 = Animator("a2");
+		target.Anim3 = Animator("a3");
 		return target;
 	}
-
-	static string TextOf(GameObject go) { return go.GetComponent<Text>().text; }
 
 	[Fact]
 	public void HitCountsTheEnemiesDownAddsThePointsAndExplodesInStages()

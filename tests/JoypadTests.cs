@@ -6,10 +6,6 @@ using Xunit;
 /// <summary>J7: the on-screen joypad, its buttons and the touch and frame-rate readouts.</summary>
 public class JoypadTests : EngineTest
 {
-	static Animator Animator(string name) { return Make(name, typeof(Animator)).GetComponent<Animator>(); }
-
-	static Text TextOf(GameObject go) { return go.GetComponent<Text>(); }
-
 	static analog_fast Joypad()
 	{
 		analog_fast pad = Attach<analog_fast>("joypad");
@@ -46,14 +42,14 @@ public class JoypadTests : EngineTest
 		Host.SetMouse(101, 92);
 		Frames(1);
 
-		Assert.Equal("2", TextOf(pad.analog_xaxis).text);
+		Assert.Equal("2", TextOf(pad.analog_xaxis));
 		Assert.Equal(new Vector3(37, 20, 0), pad.analog_stick.transform.localPosition);
 
 		Host.SetMouse(0, 0);
 		Frames(1);
 		Assert.Equal(new Vector3(10, 20, 0), pad.analog_stick.transform.localPosition);
-		Assert.Equal("0", TextOf(pad.analog_xaxis).text);
-		Assert.Equal("0", TextOf(pad.analog_yaxis).text);
+		Assert.Equal("0", TextOf(pad.analog_xaxis));
+		Assert.Equal("0", TextOf(pad.analog_yaxis));
 	}
 
 	[Theory]
@@ -64,42 +60,42 @@ public class JoypadTests : EngineTest
 		analog_fast pad = Joypad();
 		Host.SetMouse(x, y);
 		Frames(1);
-		Assert.Equal(pressed, TextOf(pad.analog_bpress).text);
+		Assert.Equal(pressed, TextOf(pad.analog_bpress));
 	}
 
 	[Fact]
 	public void SpeedupBonusIsUsedOnceAndItsMessageClearsBetweenTwoAndThreeSeconds()
 	{
 		analog_fast pad = Joypad();
-		TextOf(pad.speedup).text = "1";
+		pad.speedup.GetComponent<Text>().text = "1";
 		PlayerPrefs.SetInt("speedup_bonus", 1);
 		Host.SetMouse(370, 20);
 		Frames(1, 0.1f);
 
-		Assert.Equal("speedup", TextOf(pad.mssg_tsg).text);
-		Assert.Equal("0", TextOf(pad.speedup).text);
+		Assert.Equal("speedup", TextOf(pad.mssg_tsg));
+		Assert.Equal("0", TextOf(pad.speedup));
 		Assert.Equal(0, PlayerPrefs.GetInt("speedup_bonus"));
 		Assert.Equal(1, PlayerPrefs.GetInt("is_speed_bonus"));
 		Assert.Equal("none", pad.Anim_speedup.state);
 
 		PlayerPrefs.SetInt("is_speed_bonus", 0);
 		Frames(19, 0.1f);
-		Assert.Equal("speedup", TextOf(pad.mssg_tsg).text);
+		Assert.Equal("speedup", TextOf(pad.mssg_tsg));
 		Assert.Equal(0, PlayerPrefs.GetInt("is_speed_bonus"));
 		Frames(5, 0.1f);
-		Assert.Equal("", TextOf(pad.mssg_tsg).text);
+		Assert.Equal("", TextOf(pad.mssg_tsg));
 	}
 
 	[Fact]
 	public void TargetBonusPressClearsTheStoredTargetBonus()
 	{
 		analog_fast pad = Joypad();
-		TextOf(pad.targeted).text = "1";
+		pad.targeted.GetComponent<Text>().text = "1";
 		PlayerPrefs.SetInt("target_bonus", 1);
 		Host.SetMouse(430, 20);
 		Frames(1);
 
-		Assert.Equal("target", TextOf(pad.mssg_tsg).text);
+		Assert.Equal("target", TextOf(pad.mssg_tsg));
 		Assert.Equal(0, PlayerPrefs.GetInt("target_bonus"));
 		Assert.Equal(1, PlayerPrefs.GetInt("is_target_bonus"));
 	}
@@ -148,7 +144,7 @@ public class JoypadTests : EngineTest
 		Host.SetTouches(new Vector2(100, 50), new Vector2(300, 200));
 		Frames(1);
 
-		Assert.Equal(new[] { "100", "50", "300", "200" }, new[] { touch.textObjectx, touch.textObjecty, touch.textObjectx2, touch.textObjecty2 }.Select(t => TextOf(t).text));
+		Assert.Equal(new[] { "100", "50", "300", "200" }, new[] { touch.textObjectx, touch.textObjecty, touch.textObjectx2, touch.textObjecty2 }.Select(t => TextOf(t)));
 		Assert.Equal(-140, touch.cubex.transform.localPosition.x);
 		Assert.Equal(60, touch.cubex1.transform.localPosition.x);
 		Assert.Equal(Color.red, touch.cubex.renderer.material.color);

@@ -5,8 +5,6 @@ using Xunit;
 /// <summary>J8: the missile launcher: charging, firing, moving, aiming, and the missiles' flight.</summary>
 public class LauncherTests : EngineTest
 {
-	static Text TextOf(GameObject go) { return go.GetComponent<Text>(); }
-
 	static left_right_all Launcher()
 	{
 		GameObject[] missiles = new GameObject[10];
@@ -44,13 +42,13 @@ public class LauncherTests : EngineTest
 		left_right_all launcher = Launcher();
 		Host.SetKey("space", true);
 		Frames(5, 0.1f);
-		Assert.Equal("2", TextOf(launcher.added_power_level).text);
+		Assert.Equal("2", TextOf(launcher.added_power_level));
 		Assert.False(GameObject.Find("missle1").renderer.enabled);
 
 		Host.SetKey("space", false);
 		Frames(1, 0.1f);
 		Assert.True(GameObject.Find("missle1").renderer.enabled);
-		Assert.Equal("yes", TextOf(launcher.ismissle_fired).text);
+		Assert.Equal("yes", TextOf(launcher.ismissle_fired));
 		Assert.Equal(8, PlayerPrefs.GetInt("missles_count_level"));
 	}
 
@@ -81,13 +79,13 @@ public class LauncherTests : EngineTest
 		Assert.Empty(Host.clipsPlayed.FindAll(c => c == launcher.Outofmissles));
 		Fire(0.3f);
 		Assert.Single(Host.clipsPlayed.FindAll(c => c == launcher.Outofmissles));
-		Assert.Equal("OUT of MISSILE", TextOf(launcher.largemessage).text);
+		Assert.Equal("OUT of MISSILE", TextOf(launcher.largemessage));
 		Assert.True(launcher.resetbutton.active);
 
 		Frames(79, 0.1f);
 		Assert.Equal(1, Time.timeScale);
 		Frames(2, 0.1f);
-		Assert.Equal("Fast FFWD 10X", TextOf(launcher.largemessage).text);
+		Assert.Equal("Fast FFWD 10X", TextOf(launcher.largemessage));
 		Assert.Equal(10, Time.timeScale);
 	}
 
@@ -120,7 +118,7 @@ public class LauncherTests : EngineTest
 		Assert.Equal(Quaternion.identity, aim.transform.localRotation);
 
 		Frames(1);
-		Assert.Equal("-8.7", TextOf(aim.angle).text);
+		Assert.Equal("-8.7", TextOf(aim.angle));
 		Assert.Equal(0.35f, aim.audio.volume);
 		Quaternion aimed = aim.transform.localRotation;
 		Frames(2);
@@ -182,7 +180,7 @@ public class LauncherTests : EngineTest
 		missile.transform.position = new Vector3(3, -1, 4);
 		Frames(1);
 		Assert.Equal(new Vector3(3, 1, 4), missile.fire_on_crash.transform.position);
-		Assert.Equal("no", TextOf(missile.ismissle_fired).text);
+		Assert.Equal("no", TextOf(missile.ismissle_fired));
 		Assert.Equal(new[] { missile.explodeSound }, Host.clipsPlayed);
 		Assert.True(missile == null);
 	}

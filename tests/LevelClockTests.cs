@@ -27,8 +27,6 @@ public class LevelClockTests : EngineTest
 		Assert.Equal(kept, PlayerPrefs.GetInt("levels_completed"));
 	}
 
-	static string TextOf(GameObject go) { return go.GetComponent<Text>().text; }
-
 	static level_time_limit Clock(int skill, string enemies)
 	{
 		PlayerPrefs.SetInt("skill_level", skill);
@@ -175,12 +173,12 @@ public class LevelClockTests : EngineTest
 		PlayerPrefs.SetInt("is_target_bonus", 1);
 		BonusStrip();
 		bonus_enable bonus = Attach<bonus_enable>();
-		bonus.Anim_target = Make("target anim", typeof(Animator)).GetComponent<Animator>();
-		bonus.Anim_speedup = Make("speedup anim", typeof(Animator)).GetComponent<Animator>();
+		bonus.Anim_target = Animator("target anim");
+		bonus.Anim_speedup = Animator("speedup anim");
 		level_select_targeted targeted = Attach<level_select_targeted>();
-		targeted.Anim_speedup = Make("select target", typeof(Animator)).GetComponent<Animator>();
+		targeted.Anim_speedup = Animator("select target");
 		level_select_speed_up speed = Attach<level_select_speed_up>();
-		speed.Anim_speedup = Make("select speed", typeof(Animator)).GetComponent<Animator>();
+		speed.Anim_speedup = Animator("select speed");
 		Frames(1);
 
 		Assert.Equal(targetText, TextOf(bonus.target));
@@ -209,7 +207,7 @@ public class LevelClockTests : EngineTest
 		PlayerPrefs.SetInt("is_target_bonus", 1);
 		PlayerPrefs.SetInt("target_bonus", 1);
 		aquired_detect_and_firing aim = Attach<aquired_detect_and_firing>();
-		aim.Anim_target = Make("target anim", typeof(Animator)).GetComponent<Animator>();
+		aim.Anim_target = Animator("target anim");
 		aim.bonusSound = new AudioClip();
 		aim.cylinder_attached = Make("laser", typeof(Renderer));
 		aim.cylinder_attached.renderer.enabled = false;

@@ -124,7 +124,7 @@ public class VehicleTests : EngineTest
 		GameObject pilot = new GameObject("pilot");
 		pilot.transform.localRotation = new Quaternion(0, 0, 0.1f, 1);
 		Component control = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(pilot, null);
-		Animator anim = Make("anim", typeof(Animator)).GetComponent<Animator>();
+		Animator anim = Animator("anim");
 		script.GetField("Anim").SetValue(control, anim);
 		script.GetField("xaxis").SetValue(control, Label("x").gameObject);
 		script.GetField("yaxis").SetValue(control, Label("y", "-2").gameObject);
