@@ -109,8 +109,13 @@ namespace UnityEngine
 		static void Call(MonoBehaviour b, string method)
 		{
 			MethodInfo m = FindMethod(b.GetType(), method);
-			if (m == null || m.GetParameters().Length > 0) return;
-			if (m.Invoke(b, null) is System.Collections.IEnumerator routine) b.StartCoroutine(routine);
+			if (m != null && m.GetParameters().Length == 0) Invoke(b, m, null);
+		}
+
+		/// <summary>Calls the method; one that returns IEnumerator is started as a coroutine, as the engine does.</summary>
+		internal static void Invoke(Component c, MethodInfo m, object[] args)
+		{
+			if (m.Invoke(c, args) is System.Collections.IEnumerator routine && c is MonoBehaviour b) b.StartCoroutine(routine);
 		}
 
 		/// <summary>The method of that name, public or not, declared on the type or a base of it.</summary>

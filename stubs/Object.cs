@@ -130,9 +130,7 @@ namespace UnityEngine
 			foreach (Component c in components.ToArray())
 			{
 				MethodInfo method = Host.FindMethod(c.GetType(), methodName);
-				if (method == null) continue;
-				object result = method.Invoke(c, method.GetParameters().Length == 0 ? null : new[] { value });
-				if (result is IEnumerator routine && c is MonoBehaviour behaviour) behaviour.StartCoroutine(routine);
+				if (method != null) Host.Invoke(c, method, method.GetParameters().Length == 0 ? null : new[] { value });
 			}
 		}
 
