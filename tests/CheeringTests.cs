@@ -5,14 +5,6 @@ using Xunit;
 /// <summary>J4: the cheering switch, the random cheers and voices, and the sound scripts.</summary>
 public class CheeringTests : EngineTest
 {
-	static AudioClip[] Clips(Component script, string prefix, int count)
-	{
-		AudioClip[] clips = new AudioClip[count];
-		for (int i = 0; i < count; i++)
-			script.GetType().GetField(prefix + (i + 1)).SetValue(script, clips[i] = new AudioClip());
-		return clips;
-	}
-
 	[Fact]
 	public void CheerSwitchStoresTheChoiceThatHidesOrKeepsTheCheeringGroup()
 	{
@@ -45,7 +37,7 @@ public class CheeringTests : EngineTest
 	[InlineData(typeof(endgamevoices), 4)]
 	public void StartPlaysExactlyOneOfTheClips(System.Type script, int count)
 	{
-		AudioClip[] clips = Clips(Make("crowd", script).GetComponent(script), "chearingSound", count);
+		AudioClip[] clips = Give(Make("crowd", script).GetComponent(script), f => new AudioClip(), Numbered("chearingSound", count));
 		Frames(5);
 		Assert.Single(Host.clipsPlayed);
 		Assert.Contains(Host.clipsPlayed[0], clips);
@@ -55,7 +47,7 @@ public class CheeringTests : EngineTest
 	public void MessageCheersOnceEachTimeItAppears()
 	{
 		DETECT_MSG detect = Attach<DETECT_MSG>();
-		AudioClip[] clips = Clips(detect, "chearingSound", 9);
+		AudioClip[] clips = Give(detect, f => new AudioClip(), Numbered("chearingSound", 9));
 		detect.MSG = Make("MSG");
 		detect.MSG.active = false;
 		Frames(12);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -34,6 +35,26 @@ public abstract class EngineTest
 	protected static string TextOf(GameObject go) { return go.GetComponent<Text>().text; }
 
 	protected static Animator Animator(string name) { return Make(name, typeof(Animator)).GetComponent<Animator>(); }
+
+	/// <summary>The field names prefix1 .. prefixN.</summary>
+	protected static string[] Numbered(string prefix, int count)
+	{
+		return Enumerable.Range(1, count).Select(i => prefix + i).ToArray();
+	}
+
+	/// <summary>Gives each named field of the script what make makes for it; returns those, in order.</summary>
+	protected static T[] Give<T>(Component script, System.Func<string, T> make, params string[] fields)
+	{
+		T[] made = new T[fields.Length];
+		for (int i = 0; i < fields.Length; i++) script.GetType().GetField(fields[i]).SetValue(script, made[i] = make(fields[i]));
+		return made;
+	}
+
+	/// <summary>Gives each named field of the script an object with a UI Text; returns the Texts.</summary>
+	protected static Text[] Labels(Component script, params string[] fields)
+	{
+		return Give(script, f => Label(f).gameObject, fields).Select(go => go.GetComponent<Text>()).ToArray();
+	}
 
 	protected static T Attach<T>(string name = "script") where T : Component
 	{

@@ -13,22 +13,13 @@ public class HighScoreTableTests : EngineTest
 		for (int i = 0; i < 10; i++) PlayerPrefs.SetInt("intscore" + (i + 1), table[i]);
 	}
 
-	/// <summary>Gives the script labels for its fields prefix1 .. prefixN.</summary>
-	static Text[] Labels(Component script, string prefix, int count)
-	{
-		Text[] labels = new Text[count];
-		for (int i = 0; i < count; i++)
-			script.GetType().GetField(prefix + (i + 1)).SetValue(script, (labels[i] = Label(prefix + (i + 1))).gameObject);
-		return labels;
-	}
-
 	static sort_scores NameEntry(int score, string typed)
 	{
 		PlayerPrefs.SetInt("player1_score", score);
 		sort_scores entry = Attach<sort_scores>();
 		entry.inputname = Label("input", typed).gameObject;
-		Labels(entry, "scr", 10);
-		Labels(entry, "nam", 10);
+		Labels(entry, Numbered("scr", 10));
+		Labels(entry, Numbered("nam", 10));
 		return entry;
 	}
 
@@ -45,7 +36,7 @@ public class HighScoreTableTests : EngineTest
 		switch_start_score start = Attach<switch_start_score>();
 		foreach (string button in new[] { "btn1_mov", "btn2_mov", "btn3_mov", "btn4_mov" })
 			typeof(switch_start_score).GetField(button).SetValue(start, Make(button));
-		Text[] scores = Labels(start, "scr", 10), names = Labels(start, "nam", 10);
+		Text[] scores = Labels(start, Numbered("scr", 10)), names = Labels(start, Numbered("nam", 10));
 		sort_scores entry = NameEntry(900000, "ACE");
 		Frames(1, 0.25f);
 		Assert.Equal(new[] { "Tom Baxley", "02484000", "Lena Voss", "00002400" }, new[] { names[0].text, scores[0].text, names[9].text, scores[9].text });
@@ -121,7 +112,7 @@ public class HighScoreTableTests : EngineTest
 		PlayerPrefs.SetInt("score3", 5);
 		PlayerPrefs.SetString("score3_string", "00000005");
 		load_scores slots = Attach<load_scores>();
-		Text[] labels = Labels(slots, "score", 10);
+		Text[] labels = Labels(slots, Numbered("score", 10));
 		Frames(1);
 
 		Assert.Equal("00004200", one.tempscore.GetComponent<Text>().text);

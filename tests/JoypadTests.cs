@@ -17,8 +17,7 @@ public class JoypadTests : EngineTest
 		pad.analog_stick = Make("stick");
 		pad.analog_stick.transform.localPosition = new Vector3(10, 20, 0);
 		pad.analog_button = Make("fire");
-		foreach (string field in new[] { "analog_xaxis", "analog_yaxis", "analog_bpress", "show_touch_nummbers", "fps_test", "troubleshootingX", "troubleshootingY" })
-			typeof(analog_fast).GetField(field).SetValue(pad, Label(field).gameObject);
+		Labels(pad, "analog_xaxis", "analog_yaxis", "analog_bpress", "show_touch_nummbers", "fps_test", "troubleshootingX", "troubleshootingY");
 		return pad;
 	}
 
@@ -137,10 +136,8 @@ public class JoypadTests : EngineTest
 	public void TouchesShowAsNumbersAndRedCubes()
 	{
 		test_multi_touch_input touch = Attach<test_multi_touch_input>();
-		foreach (string field in new[] { "textObjectx", "textObjectx2", "textObjectx3", "textObjecty", "textObjecty2", "textObjecty3" })
-			typeof(test_multi_touch_input).GetField(field).SetValue(touch, Label(field).gameObject);
-		foreach (string field in new[] { "cubex", "cubey", "cubex1", "cubey1", "cubex2", "cubey2" })
-			typeof(test_multi_touch_input).GetField(field).SetValue(touch, Make(field, typeof(Renderer)));
+		Labels(touch, "textObjectx", "textObjectx2", "textObjectx3", "textObjecty", "textObjecty2", "textObjecty3");
+		Give(touch, f => Make(f, typeof(Renderer)), "cubex", "cubey", "cubex1", "cubey1", "cubex2", "cubey2");
 		Host.SetTouches(new Vector2(100, 50), new Vector2(300, 200));
 		Frames(1);
 

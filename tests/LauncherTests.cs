@@ -14,8 +14,7 @@ public class LauncherTests : EngineTest
 			missiles[i].renderer.enabled = false;
 		}
 		left_right_all launcher = Attach<left_right_all>("launcher");
-		foreach (string field in new[] { "ismissle_fired", "largemessage", "xaxis", "yaxis", "firebutton", "added_power_level" })
-			typeof(left_right_all).GetField(field).SetValue(launcher, Label(field).gameObject);
+		Labels(launcher, "ismissle_fired", "largemessage", "xaxis", "yaxis", "firebutton", "added_power_level");
 		launcher.rocket_external_sound = Make("rocket", typeof(AudioSource));
 		launcher.motor_movement = Make("motor", typeof(AudioSource));
 		launcher.resetbutton = Make("reset");

@@ -32,10 +32,8 @@ public class LevelClockTests : EngineTest
 		PlayerPrefs.SetInt("skill_level", skill);
 		level_time_limit clock = Attach<level_time_limit>("clock");
 		clock.firstlevel = true;
-		foreach (string field in new[] { "number_enemy", "message_text", "message_follow", "LARGEMESSAGE" })
-			typeof(level_time_limit).GetField(field).SetValue(clock, Label(field).gameObject);
-		foreach (string field in new[] { "backdrop", "disapearin2sec", "disapearin2sec2", "disapearin2sec3", "disapearin2sec4", "enemymissle", "endfire", "endfire1", "endfire2" })
-			typeof(level_time_limit).GetField(field).SetValue(clock, Make(field, typeof(Renderer)));
+		Labels(clock, "number_enemy", "message_text", "message_follow", "LARGEMESSAGE");
+		Give(clock, f => Make(f, typeof(Renderer)), "backdrop", "disapearin2sec", "disapearin2sec2", "disapearin2sec3", "disapearin2sec4", "enemymissle", "endfire", "endfire1", "endfire2");
 		clock.vessle = Make("vessel");
 		clock.number_enemy.GetComponent<Text>().text = enemies;
 		return clock;
@@ -132,9 +130,7 @@ public class LevelClockTests : EngineTest
 		tally.bonus_5000 = Label("5000").gameObject;
 		tally.game_score = Label("score").gameObject;
 		tally.fullversionbutton = Make("full");
-		GameObject[] buttons = new GameObject[18];
-		for (int i = 1; i <= 17; i++)
-			typeof(setup_levels).GetField("bbuttonl" + i).SetValue(tally, buttons[i] = Make("level" + i));
+		GameObject[] buttons = Give(tally, f => Make(f), Numbered("bbuttonl", 17));
 		RunTo(5.9f);
 		Assert.Equal("", TextOf(tally.game_score));
 		RunTo(6.1f);
@@ -143,15 +139,15 @@ public class LevelClockTests : EngineTest
 		Assert.Equal("00011000", TextOf(tally.game_score));
 		RunTo(15.9f);
 		Assert.Equal("00011000", TextOf(tally.game_score));
-		Assert.Equal(tsg, buttons[17].active);
+		Assert.Equal(tsg, buttons[16].active);
 
 		FramesUntil(() => TextOf(tally.game_score) != "00011000", 10, 0.25f);
 		Assert.Equal("00011015", TextOf(tally.game_score));
 		Assert.Equal(11015, PlayerPrefs.GetInt("player1_score"));
-		Assert.False(buttons[1].active);
+		Assert.False(buttons[0].active);
 		RunTo(120);
 		Assert.Equal(1000 + 10000 + 87 * 15, PlayerPrefs.GetInt("player1_score"));
-		for (int i = 1; i <= 17; i++) Assert.Equal(tsg || i <= 4, buttons[i].active);
+		for (int level = 1; level <= 17; level++) Assert.Equal(tsg || level <= 4, buttons[level - 1].active);
 	}
 
 	static GameObject BonusStrip()

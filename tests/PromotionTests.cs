@@ -8,10 +8,8 @@ public class PromotionTests : EngineTest
 	static disableforads Panels()
 	{
 		disableforads ads = Attach<disableforads>();
-		foreach (string field in new[] { "d1", "d2", "d3", "d4", "d5", "d6", "e1", "e2", "e3", "e4", "adN1", "adN2", "adN3", "hide_whenclosed" })
-			typeof(disableforads).GetField(field).SetValue(ads, Make(field));
-		foreach (string field in new[] { "e1", "e2", "e3", "e4", "adN1", "adN2", "adN3" })
-			((GameObject)typeof(disableforads).GetField(field).GetValue(ads)).active = false;
+		Give(ads, f => Make(f), "d1", "d2", "d3", "d4", "d5", "d6", "hide_whenclosed");
+		foreach (GameObject hidden in Give(ads, f => Make(f), "e1", "e2", "e3", "e4", "adN1", "adN2", "adN3")) hidden.active = false;
 		return ads;
 	}
 

@@ -121,9 +121,7 @@ public class SceneryTests : EngineTest
 	{
 		disable_if_no_Longer_enabled hider = Attach<disable_if_no_Longer_enabled>();
 		hider.test_if_enabledpublic = Make("watched");
-		GameObject[] hidden = new GameObject[5];
-		for (int i = 0; i < 5; i++)
-			typeof(disable_if_no_Longer_enabled).GetField("Disable_this_too" + (i + 1)).SetValue(hider, hidden[i] = Make("part", typeof(Renderer)));
+		GameObject[] hidden = Give(hider, f => Make(f, typeof(Renderer)), Numbered("Disable_this_too", 5));
 		GameObject parent = Make("parent", typeof(Renderer));
 		GameObject copier = Make("copier", typeof(Renderer), typeof(enalbe_if), typeof(ifparengone_gobyby));
 		copier.GetComponent<enalbe_if>().enable_if = parent;
@@ -163,18 +161,16 @@ public class SceneryTests : EngineTest
 	public void PlantsSwayByPAndFiveTimesPAndHiddenOnesStayPut()
 	{
 		plant_movement plants = Attach<plant_movement>();
-		GameObject[] plant = new GameObject[39];
-		for (int i = 1; i <= 38; i++)
-			typeof(plant_movement).GetField("plant" + i).SetValue(plants, plant[i] = Make("plant" + i, typeof(Renderer)));
-		plant[2].renderer.enabled = false;
+		GameObject[] plant = Give(plants, f => Make(f, typeof(Renderer)), Numbered("plant", 38));
+		plant[1].renderer.enabled = false;
 		Frames(30);
 
 		float p = plants.timetemp2 * plants.timers * 0.25f;
 		Assert.True(p > 0);
-		Assert.Equal(p, plant[1].transform.localRotation.y);
-		Assert.Equal(p, plant[38].transform.localRotation.y);
-		Assert.Equal(5 * p, plant[13].transform.localRotation.y, 6);
-		Assert.Equal(5 * p, plant[18].transform.localRotation.y, 6);
-		Assert.Equal(0, plant[2].transform.localRotation.y);
+		Assert.Equal(p, plant[0].transform.localRotation.y);
+		Assert.Equal(p, plant[37].transform.localRotation.y);
+		Assert.Equal(5 * p, plant[12].transform.localRotation.y, 6);
+		Assert.Equal(5 * p, plant[17].transform.localRotation.y, 6);
+		Assert.Equal(0, plant[1].transform.localRotation.y);
 	}
 }

@@ -12,10 +12,8 @@ public class ScoreAndCoinsTests : EngineTest
 	static changescore Board()
 	{
 		changescore board = Attach<changescore>();
-		foreach (string field in new[] { "buttonsset", "inputs", "twitterbutton" })
-			typeof(changescore).GetField(field).SetValue(board, Make(field));
-		foreach (string field in new[] { "score", "topscore1", "topscore2", "NAMEINPUT" })
-			typeof(changescore).GetField(field).SetValue(board, Label(field).gameObject);
+		Give(board, f => Make(f), "buttonsset", "inputs", "twitterbutton");
+		Labels(board, "score", "topscore1", "topscore2", "NAMEINPUT");
 		return board;
 	}
 
@@ -55,13 +53,7 @@ public class ScoreAndCoinsTests : EngineTest
 	public void EmptyPrefsSeedTheDefaultTableAndResetRewritesItOnce()
 	{
 		scores table = Attach<scores>();
-		Text[] names = Enumerable.Range(1, 5).Select(i => Label("name" + i)).ToArray();
-		Text[] totals = Enumerable.Range(1, 5).Select(i => Label("total" + i)).ToArray();
-		for (int i = 0; i < 5; i++)
-		{
-			typeof(scores).GetField("score" + (i + 1)).SetValue(table, names[i].gameObject);
-			typeof(scores).GetField("total" + (i + 1)).SetValue(table, totals[i].gameObject);
-		}
+		Text[] names = Labels(table, Numbered("score", 5)), totals = Labels(table, Numbered("total", 5));
 		Frames(1);
 		Assert.Equal(defaultNames, names.Select(t => t.text));
 		Assert.Equal(new[] { "4000", "2790", "2200", "1670", "400" }, totals.Select(t => t.text));
