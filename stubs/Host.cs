@@ -23,9 +23,16 @@ namespace UnityEngine
 		/// <summary>How many times the application was asked to quit.</summary>
 		public static int quitCount;
 
-		static Host() { Reset(); }
+		static Host() { Empty(); }
 
 		public static void Reset()
+		{
+			PlayerPrefs.DeleteAll();
+			Empty();
+		}
+
+		/// <summary>What starting the engine gives: an empty scene, time, input and records; the saved prefs stay.</summary>
+		static void Empty()
 		{
 			foreach (GameObject go in scene) go.destroyed = true;
 			scene.Clear();
@@ -45,7 +52,6 @@ namespace UnityEngine
 			Input.touchList = new Touch[0];
 			Input.mousePosition = Vector3.zero;
 			Input.acceleration = Vector3.zero;
-			PlayerPrefs.DeleteAll();
 			Application.loadedLevelName = "";
 			Application.targetFrameRate = -1;
 			Screen.SetResolution(480, 320, true);
