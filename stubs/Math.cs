@@ -52,7 +52,7 @@ namespace UnityEngine
 		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
-	/// <summary>Components are public fields; nothing normalises what a script writes.</summary>
+	/// <summary>Components are public fields that scripts write; a transform stores the rotation scaled to unit length.</summary>
 	public struct Quaternion
 	{
 		public float x, y, z, w;
@@ -75,6 +75,16 @@ namespace UnityEngine
 			Vector3 u = new Vector3(q.x, q.y, q.z);
 			Vector3 t = 2 * Vector3.Cross(u, v);
 			return v + q.w * t + Vector3.Cross(u, t);
+		}
+
+		/// <summary>This rotation scaled to unit length.</summary>
+		internal Quaternion normalized
+		{
+			get
+			{
+				float n = (float)Math.Sqrt(x * x + y * y + z * z + w * w);
+				return new Quaternion(x / n, y / n, z / n, w / n);
+			}
 		}
 
 		internal static Quaternion Inverse(Quaternion q)
@@ -103,8 +113,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				float n = (float)Math.Sqrt(x * x + y * y + z * z + w * w);
-				float qx = x / n, qy = y / n, qz = z / n, qw = w / n;
+				Quaternion q = normalized;
+				float qx = q.x, qy = q.y, qz = q.z, qw = q.w;
 				float m12 = 2 * (qy * qz - qw * qx);
 				float ax = (float)Math.Asin(Math.Clamp(-m12, -1f, 1f)), ay, az;
 				if (Math.Abs(m12) < 0.99999f)
@@ -171,9 +181,7 @@ namespace UnityEngine
 				wa = (float)Math.Sin(wa * angle) / sin;
 				wb = (float)Math.Sin(wb * angle) / sin;
 			}
-			Quaternion q = new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
-			float n = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
-			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
+			return new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb).normalized;
 		}
 
 		public override string ToString() { return "(" + x + ", " + y + ", " + z + ", " + w + ")"; }

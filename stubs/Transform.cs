@@ -11,9 +11,15 @@ namespace UnityEngine
 		internal readonly List<Transform> children = new List<Transform>();
 
 		public Vector3 localPosition;
-		/// <summary>Kept as written: scripts write the quaternion's components directly.</summary>
-		public Quaternion localRotation = Quaternion.identity;
+		Quaternion unitRotation = Quaternion.identity;
 		public Vector3 localScale = Vector3.one;
+
+		/// <summary>Stored scaled to unit length, as in the engine: scripts write the quaternion's components directly.</summary>
+		public Quaternion localRotation
+		{
+			get { return unitRotation; }
+			set { unitRotation = value.normalized; }
+		}
 
 		/// <summary>Setting it keeps the world position and rotation, as in the engine.</summary>
 		public Transform parent

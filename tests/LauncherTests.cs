@@ -221,7 +221,8 @@ public class LauncherTests : EngineTest
 		intro.This_camera = Make("camera");
 		Frames(1);
 		Assert.Equal(600 * 0.98f + 1.08f * 0.02f, intro.missle_lanucher.transform.position.y, 3);
-		Assert.Equal(-0.55f * 0.99f, intro.missle_lanucher.transform.rotation.z, 4);
+		// z -0.55 is stored at unit length (-0.4819), then 0.99 of it is again: -0.4782.
+		Assert.Equal(-0.4782f, intro.missle_lanucher.transform.rotation.z, 4);
 		Assert.Equal(-0.6f, intro.This_camera.transform.localPosition.x);
 
 		Frames(348);

@@ -77,17 +77,26 @@ public class PropTests : EngineTest
 		walker.transform.rotation = Quaternion.Euler(0, 90, 0);
 		ballom_location balloon = Attach<ballom_location>("balloon");
 		float[] z = new float[400], x = new float[400];
+		Quaternion[] turned = new Quaternion[2];
 		for (int i = 0; i < 400; i++)
 		{
+			bool walkingBack = walker.TEMPDIR;
 			Frames(1, 0.5f);
 			z[i] = walker.transform.localPosition.z;
 			x[i] = balloon.transform.position.x;
+			if (walker.TEMPDIR != walkingBack) turned[walker.TEMPDIR ? 0 : 1] = walker.childmotion.transform.localRotation;
 		}
 		Assert.InRange(z.Min(), -122.1f, -120);
 		Assert.InRange(z.Max(), 120, 122.1f);
 		Assert.InRange(x.Min(), -175.1f, -150);
 		Assert.InRange(x.Max(), 150, 175.1f);
-		Assert.Equal(walker.TEMPDIR ? 0 : 180, walker.childmotion.transform.localRotation.y);
+		// Past 120, y = 180 is stored at unit length, a turn of 179.36 degrees; past -120, y = 0 leaves the identity.
+		Assert.Equal(0, turned[1].x);
+		Assert.Equal(0, turned[1].z);
+		Assert.Equal(0.99998f, turned[1].y, 5);
+		Assert.Equal(0.00556f, turned[1].w, 5);
+		Assert.Equal(179.36f, turned[1].eulerAngles.y, 2);
+		Assert.Equal(Quaternion.identity, turned[0]);
 	}
 
 	[Fact]

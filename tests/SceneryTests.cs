@@ -163,14 +163,17 @@ public class SceneryTests : EngineTest
 		plant_movement plants = Attach<plant_movement>();
 		GameObject[] plant = Give(plants, f => Make(f, typeof(Renderer)), Numbered("plant", 38));
 		plant[1].renderer.enabled = false;
-		Frames(30);
+		Frames(29);
+		float w = plant[0].transform.localRotation.w, w13 = plant[12].transform.localRotation.w;
+		Frames(1);
 
+		// y is set to p (or 5p) beside the last frame's w, and the rotation is stored at unit length.
 		float p = plants.timetemp2 * plants.timers * 0.25f;
 		Assert.True(p > 0);
-		Assert.Equal(p, plant[0].transform.localRotation.y);
-		Assert.Equal(p, plant[37].transform.localRotation.y);
-		Assert.Equal(5 * p, plant[12].transform.localRotation.y, 6);
-		Assert.Equal(5 * p, plant[17].transform.localRotation.y, 6);
+		Assert.Equal(p / (float)System.Math.Sqrt(p * p + w * w), plant[0].transform.localRotation.y);
+		Assert.Equal(p / (float)System.Math.Sqrt(p * p + w * w), plant[37].transform.localRotation.y);
+		Assert.Equal(5 * p / (float)System.Math.Sqrt(25 * p * p + w13 * w13), plant[12].transform.localRotation.y, 6);
+		Assert.Equal(5 * p / (float)System.Math.Sqrt(25 * p * p + w13 * w13), plant[17].transform.localRotation.y, 6);
 		Assert.Equal(0, plant[1].transform.localRotation.y);
 	}
 }

@@ -96,6 +96,6 @@ public class ToasterTests : EngineTest
 		toast.transform.position = new Vector3(3, 7, 1);
 		toast.gameObject.SendMessage("OnMouseDown", null);
 		Assert.Equal(new Vector3(0, 1, 0), toast.transform.position);
-		Assert.Equal(Quaternion.Euler(0, 0, 90), toast.transform.rotation);
+		Assert.Equal(toast.initPosition.rotation, toast.transform.rotation);
 	}
 }

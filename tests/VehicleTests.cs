@@ -135,15 +135,16 @@ public class VehicleTests : EngineTest
 		Host.SetKey("left", true);
 		Frames(1);
 		Assert.Equal("plane_left", anim.state);
-		Assert.Equal(0.106f, pilot.transform.localRotation.z, 5);
+		// (0, 0, 0.1, 1) is stored at unit length, z 0.0995; each step adds 0.006 and is scaled again.
+		Assert.Equal(0.10544f, pilot.transform.localRotation.z, 5);
 		Frames(40);
 		Assert.InRange(pilot.transform.localRotation.z, 0.25f, 0.256f);
 
 		Host.SetKey("left", false);
-		float banked = pilot.transform.localRotation.z;
 		Frames(1);
 		Assert.Equal("plane_normal", anim.state);
-		Assert.Equal(banked + (0.1f - banked) / 20, pilot.transform.localRotation.z, 5);
+		// From 0.25032, 1/20 of the way back to 0.0995, at unit length.
+		Assert.Equal(0.24323f, pilot.transform.localRotation.z, 5);
 
 		Host.SetKey("right", true);
 		Frames(80);
@@ -159,9 +160,10 @@ public class VehicleTests : EngineTest
 		Attach<camera_left_right>();
 		PlayerPrefs.SetFloat("moveHorizontal", 5);
 		Frames(1);
-		Assert.Equal(0.1f, rig.transform.rotation.y);
+		// Stored at unit length: (0, 0.09901, 0.09901, 0.99015); 98% of y, then of z, each scaled again.
+		Assert.Equal(0.0990147516f, rig.transform.rotation.y);
 		Frames(1);
-		Assert.Equal(0.098f, rig.transform.rotation.y, 6);
-		Assert.Equal(0.098f, rig.transform.rotation.z, 6);
+		Assert.Equal(0.097072f, rig.transform.rotation.y, 6);
+		Assert.Equal(0.097072f, rig.transform.rotation.z, 6);
 	}
 }
