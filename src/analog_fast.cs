@@ -90,6 +90,8 @@ public class analog_fast : MonoBehaviour {
 			analog_stick.transform.localPosition = new Vector3(offsetx,analog_stick.transform.localPosition.y,analog_stick.transform.localPosition.z);
 			analog_xaxis.GetComponent<Text>().text = "0";
 			analog_yaxis.GetComponent<Text>().text = "0";
+			ttx = 0;
+			tty = 0;
 		}
 		// //if it is a joystick press
 		// //the analog_stick in the GUI moves from within a 100 pixel radius

@@ -56,7 +56,6 @@ public class joypad_buttons_pressed : MonoBehaviour
     public void Setupjoypad () 
     {
         //wiggle buttons
-        touchpad = 0;
         var m = 0;
         var n = 0;
         Vector3 scale;

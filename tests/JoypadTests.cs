@@ -35,7 +35,7 @@ public class JoypadTests : EngineTest
 	}
 
 	[Fact]
-	public void PointerRightOfTheStickCentreWritesXAxisTwoAndMovesTheStick()
+	public void PointerRightOfTheStickCentreWritesXAxisTwoAndMovesTheStickEachTimeItIsPushed()
 	{
 		analog_fast pad = Joypad();
 		Host.SetMouse(101, 92);
@@ -49,6 +49,10 @@ public class JoypadTests : EngineTest
 		Assert.Equal(new Vector3(10, 20, 0), pad.analog_stick.transform.localPosition);
 		Assert.Equal("0", TextOf(pad.analog_xaxis));
 		Assert.Equal("0", TextOf(pad.analog_yaxis));
+
+		Host.SetMouse(101, 92);
+		Frames(1);
+		Assert.Equal("2", TextOf(pad.analog_xaxis));
 	}
 
 	[Theory]
@@ -99,19 +103,43 @@ public class JoypadTests : EngineTest
 		Assert.Equal(1, PlayerPrefs.GetInt("is_target_bonus"));
 	}
 
+	static joypad_buttons_pressed ButtonPad(out GameObject[] buttons)
+	{
+		joypad_buttons_pressed pad = Attach<joypad_buttons_pressed>();
+		Labels(pad, "fps_test", "show_touch_nummbers");
+		pad.troubleshootingX = Make("tx");
+		pad.troubleshootingY = Make("ty");
+		buttons = Buttons(pad);
+		return pad;
+	}
+
 	[Fact]
 	public void ButtonUnderThePointerGrowsAndTheOthersStay()
 	{
-		joypad_buttons_pressed pad = Attach<joypad_buttons_pressed>();
-		pad.fps_test = Label("fps").gameObject;
-		pad.troubleshootingX = Make("tx");
-		pad.troubleshootingY = Make("ty");
-		GameObject[] buttons = Buttons(pad);
+		ButtonPad(out GameObject[] buttons);
 		Host.SetMouse(132, 95);
 		Frames(1);
 
 		Assert.Equal(new Vector3(1.2f, 1.2f, 1), buttons[3].transform.localScale);
 		Assert.All(new[] { buttons[0], buttons[1], buttons[2], buttons[4] }, b => Assert.Equal(Vector3.one, b.transform.localScale));
+	}
+
+	[Fact]
+	public void TouchesAreCountedAndTheFirstGrowsTheButtonUnderIt()
+	{
+		joypad_buttons_pressed pad = ButtonPad(out GameObject[] buttons);
+		pad.UseMouseInstead = false;
+		Host.SetTouches(new Vector2(132, 95), new Vector2(400, 300));
+		Frames(1);
+		Assert.Equal("2", TextOf(pad.show_touch_nummbers));
+		Assert.Equal(new Vector3(1.2f, 1.2f, 1), buttons[3].transform.localScale);
+
+		Host.SetTouches(new Vector2(400, 300));
+		Frames(1);
+		Assert.Equal("1", TextOf(pad.show_touch_nummbers));
+		Host.SetTouches();
+		Frames(1);
+		Assert.Equal("0", TextOf(pad.show_touch_nummbers));
 	}
 
 	[Fact]
