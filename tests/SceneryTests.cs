@@ -170,10 +170,11 @@ public class SceneryTests : EngineTest
 		// y is set to p (or 5p) beside the last frame's w, and the rotation is stored at unit length.
 		float p = plants.timetemp2 * plants.timers * 0.25f;
 		Assert.True(p > 0);
-		Assert.Equal(p / (float)System.Math.Sqrt(p * p + w * w), plant[0].transform.localRotation.y);
-		Assert.Equal(p / (float)System.Math.Sqrt(p * p + w * w), plant[37].transform.localRotation.y);
-		Assert.Equal(5 * p / (float)System.Math.Sqrt(25 * p * p + w13 * w13), plant[12].transform.localRotation.y, 6);
-		Assert.Equal(5 * p / (float)System.Math.Sqrt(25 * p * p + w13 * w13), plant[17].transform.localRotation.y, 6);
+		float y = p / (float)System.Math.Sqrt(p * p + w * w), y13 = 5 * p / (float)System.Math.Sqrt(25 * p * p + w13 * w13);
+		Assert.Equal(y, plant[0].transform.localRotation.y);
+		Assert.Equal(y, plant[37].transform.localRotation.y);
+		Assert.Equal(y13, plant[12].transform.localRotation.y, 6);
+		Assert.Equal(y13, plant[17].transform.localRotation.y, 6);
 		Assert.Equal(0, plant[1].transform.localRotation.y);
 	}
 }
