@@ -23,7 +23,6 @@ public class DETECT_MSG : MonoBehaviour
 	public bool timerflag;
 	
 	public DETECT_MSG(){
-		MSG = GameObject.Find("");
 		tempcheck = 1;
 	}
 	

@@ -33,13 +33,13 @@ public class TORTEZO_START_UP : UnityEngine.MonoBehaviour {
     
     public TORTEZO_START_UP() {
         this.chars = "anvfdgredcthyugaskljgfdexcdsedfbnhgfdxzlkhfgtyuiopwesdescxvfdggtrdgghjdjtdjytdyug";
-        this.textObject = UnityEngine.GameObject.Find("Text");
         this.cursorlogo = string.Empty;
         this.templogo = string.Empty;
         this.time_logo_flag = ((int)(1));
     }
     
     public virtual new void Start() {
+        this.textObject = UnityEngine.GameObject.Find("Text");
         this.time_logo = ((int)(0));
         this.time_logo2 = ((int)(0));
     }

@@ -9,7 +9,7 @@ using System;
 [System.Serializable]
 public class WALKING_SCRIPT : UnityEngine.MonoBehaviour
 {
-    public UnityEngine.GameObject childmotion = UnityEngine.GameObject.Find("");
+    public UnityEngine.GameObject childmotion;
     public float timetemp = 0;
     public int timesink = 0;
     public bool TEMPDIR;

@@ -11,7 +11,6 @@ public class adds_view_verify : MonoBehaviour {
 
     public adds_view_verify()
     {
-        ads_thank_text = (GameObject.Find(""));
     }
 
     public virtual void Start()

@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class animate_simulation : MonoBehaviour
 {
-	public GameObject name_ = GameObject.Find("");
+	public GameObject name_;
 	public int range_loop_start;
 	public int range_loop_end;
 	public int range_loop_contact_start;

@@ -4,7 +4,7 @@ using UnityEngine;
 public class aquired_detect_and_firing : MonoBehaviour {
 
 	public string test = "nope";
-	public GameObject cylinder_attached = GameObject.Find(""); // cylinder
+	public GameObject cylinder_attached; // cylinder
 	
 	public bool flagenabled = false;
 	public bool flag_laser_launch = false;

@@ -3,14 +3,16 @@ using UnityEngine.UI;
 
 public class bonus_enable : MonoBehaviour 
 {
-  public GameObject target = GameObject.Find ("Bonus1/target");
-  public GameObject speedup = GameObject.Find ("Bonus1/speedup");
+  public GameObject target;
+  public GameObject speedup;
   public Animator Anim_target;
   public Animator Anim_speedup;
   public bool flag_control;
 
 	void Start () 
 	{
+	   target = GameObject.Find ("Bonus1/target");
+	   speedup = GameObject.Find ("Bonus1/speedup");
 	   var x = -0.71f;
 	   Vector3 pos = Anim_target.transform.localPosition;
 	   pos.z = x;

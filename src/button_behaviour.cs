@@ -3,8 +3,14 @@ using UnityEngine.UI;
 
 public class button_behaviour : MonoBehaviour 
 {
-  public GameObject change_speed = GameObject.Find("Bonus1/speedup");
-  public GameObject change_targeting = GameObject.Find ("Bonus1/target");
+  public GameObject change_speed;
+  public GameObject change_targeting;
+
+	void Start ()
+	{
+	  change_speed = GameObject.Find("Bonus1/speedup");
+	  change_targeting = GameObject.Find ("Bonus1/target");
+	}
 
 	/// <summary>
 	/// Only the label text changes; no PlayerPrefs value is written here.

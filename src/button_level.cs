@@ -12,7 +12,6 @@ public class button_level : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject loading_t_38_bold_yel;
     
     public button_level() {
-        this.loading_t_38_bold_yel = UnityEngine.GameObject.Find(string.Empty);
     }
     
     /// <summary>

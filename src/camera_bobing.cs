@@ -2,13 +2,15 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class camera_bobing : MonoBehaviour {
-  public GameObject camerax = GameObject.Find("Camera");
-  public GameObject dashboard = GameObject.Find("Dashboard");
+  public GameObject camerax;
+  public GameObject dashboard;
   public float timertest = 0;
   public bool timerflag = false;
 
 	void Start () 
 	{
+		camerax = GameObject.Find("Camera");
+		dashboard = GameObject.Find("Dashboard");
 		Quaternion pos1 = camerax.transform.rotation;
 		var x = 0.115f;
 		pos1.x = x;

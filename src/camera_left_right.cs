@@ -12,11 +12,10 @@ public class camera_left_right : MonoBehaviour
 	
 	public camera_left_right()
 	{
-		cam_control = GameObject.Find("Text");
-		text_gui = GameObject.Find("Text");
 	}
 	// Use this for initialization
 	public virtual void  Start (){
+		text_gui = GameObject.Find("Text");
 		// Zeroed here so that no sway carries over from an earlier session.
 		PlayerPrefs.SetFloat("moveHorizontal",0 );
 	}

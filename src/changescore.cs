@@ -29,19 +29,12 @@ public class changescore : MonoBehaviour {
 	public GameObject NAMEINPUT;
 
 	public changescore(){
-		buttonsset=GameObject.Find("");
-		inputs=GameObject.Find("");
-		twitterbutton=GameObject.Find("");
-		score = GameObject.Find("");
-		topscore1=GameObject.Find("");
-		topscore2=GameObject.Find("");
 		score1 = "";
 		score2= "";
 		score3= "";
 		score4= "";
 		score5= "";
 		tempit = "";
-		NAMEINPUT = GameObject.Find("");
 	}
 
 	public void ShareToTwitter (object textToDisplay) {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 public class check_fps_button : MonoBehaviour
 {
-	public GameObject text_to_update = GameObject.Find("");
+	public GameObject text_to_update;
     void Start()
     {
 

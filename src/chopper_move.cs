@@ -10,8 +10,8 @@ public AudioClip chopperSound;
 public float timer;
 public float timertemp;
 public int timecount;
-public GameObject colider_disable_control=GameObject.Find("");
-public GameObject explosivepit=GameObject.Find("");
+public GameObject colider_disable_control;
+public GameObject explosivepit;
 
 
  

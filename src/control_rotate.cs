@@ -7,11 +7,11 @@ using UnityEngine;
 [System.Serializable]
 public class control_rotate : MonoBehaviour
 {
-    public GameObject camerazz = GameObject.Find("");
+    public GameObject camerazz;
     public bool tsg_force_rotate;
-    public GameObject firebtn = GameObject.Find("");
-    public GameObject joypad = GameObject.Find("");
-    public GameObject joypad_circle = GameObject.Find("");
+    public GameObject firebtn;
+    public GameObject joypad;
+    public GameObject joypad_circle;
     public int count;
     public int count2;
     public string temp_r = "";

@@ -4,7 +4,7 @@ using UnityEngine;
 
 [Serializable]
 public class correction_script_tracks : MonoBehaviour {
-public GameObject cameraXpos=GameObject.Find("");
+public GameObject cameraXpos;
 public float locationx=2.31f ;
 public float locationy;
 public bool hitsomething;

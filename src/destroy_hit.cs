@@ -25,11 +25,6 @@ public class destroy_hit : MonoBehaviour {
 	public destroy_hit(){
 
 		destroyedobject = "none";
-		add_to_this_game_points = GameObject.Find("");
-		count_enemies=GameObject.Find("");
-		show_pit_explode= GameObject.Find("");
-		fire_explode= GameObject.Find("");
-		fire_explode_2= GameObject.Find("");
 	}
 
 	/// <summary>

@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 public class destroy_missle : MonoBehaviour
 {
-public GameObject ismissle_fired = GameObject.Find("");
-public GameObject fire_on_crash = GameObject.Find("");
+public GameObject ismissle_fired;
+public GameObject fire_on_crash;
 	public AudioClip explodeSound;
     public string testdestroyed = "not destroyed";
 	public float xpos;

@@ -6,12 +6,12 @@ using UnityEngine.UI;
 public class disable_if_no_Longer_enabled : MonoBehaviour
 {
 
-	public GameObject test_if_enabledpublic = GameObject.Find("");
-	public GameObject Disable_this_too1 = GameObject.Find("");
-	public GameObject Disable_this_too2 = GameObject.Find("");
-	public GameObject Disable_this_too3 = GameObject.Find("");
-	public GameObject Disable_this_too4 = GameObject.Find("");
-	public GameObject Disable_this_too5 = GameObject.Find("");
+	public GameObject test_if_enabledpublic;
+	public GameObject Disable_this_too1;
+	public GameObject Disable_this_too2;
+	public GameObject Disable_this_too3;
+	public GameObject Disable_this_too4;
+	public GameObject Disable_this_too5;
 	public int count;
     void Start()
     {

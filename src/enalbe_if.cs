@@ -1,7 +1,7 @@
 using UnityEngine;
 public class enalbe_if : MonoBehaviour
 {
-public GameObject enable_if = GameObject.Find("");
+public GameObject enable_if;
 public int timerf;
 	void Start()
     {

@@ -18,7 +18,7 @@ public int tp8=0;
 public int tp9=0;
 public int tp10=0;
 public int temp_score=0;
-public GameObject score_text=GameObject.Find("");
+public GameObject score_text;
 public int count=0;
 public string temprr="";
 

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 [System.Serializable]
 public class fps_tsg_script : MonoBehaviour
 {
-    public GameObject fps_screen = GameObject.Find("");
+    public GameObject fps_screen;
     public bool troubleshoot;
 
     public void Start()

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class ifparengone_gobyby : MonoBehaviour
 {
-    public GameObject controlparent = GameObject.Find("");
+    public GameObject controlparent;
     public int tempp;
 
     public void Start()

@@ -13,7 +13,6 @@ public class jitter_fsaa : MonoBehaviour
 	
 	public jitter_fsaa()
 	{
-		x_cam = GameObject.Find("");
 		// The offset added on the frames that move the camera.
 		var_x = 0.1f;
 	}

@@ -8,9 +8,9 @@ public class laucher_level : MonoBehaviour
 	/// 0, 1, 2 at the end of Update.
 	/// </summary>
 	public bool toggle;
-	public GameObject xaxis = GameObject.Find("");
-	public GameObject yaxis = GameObject.Find("");
-	public GameObject angle = GameObject.Find("");
+	public GameObject xaxis;
+	public GameObject yaxis;
+	public GameObject angle;
 	public bool hold;
 	public int turnSpeed = 10;
 	public int tasklevel;

@@ -3,27 +3,27 @@ using UnityEngine.UI;
 public class left_right_all : MonoBehaviour
 {
 	public bool toggle;
-	public GameObject ismissle_fired = GameObject.Find("");
-	public GameObject resetbutton = GameObject.Find("");
+	public GameObject ismissle_fired;
+	public GameObject resetbutton;
 	public int speedup = 1;
 	public bool movementdisabled;
 	public AudioClip explodeSound;
 	public AudioClip Outofmissles;
 	public AudioClip misslepoweringup;
 	public bool flagm;
-	public GameObject largemessage = GameObject.Find("");
-	public GameObject rocket_external_sound = GameObject.Find ("");
-	public GameObject motor_movement = GameObject.Find ("");
-	public GameObject xaxis = GameObject.Find("");
-	public GameObject yaxis = GameObject.Find("");
-	public GameObject firebutton = GameObject.Find("");
-	public GameObject base_body = GameObject.Find("");
-	public GameObject wheel1 = GameObject.Find("missle1");
-	public GameObject wheel2 = GameObject.Find("");
-	public GameObject wheel3 = GameObject.Find("");
-	public GameObject wheel4 = GameObject.Find("");
-	public GameObject added_power_level =GameObject.Find("");
-	public GameObject missle1 = GameObject.Find("");
+	public GameObject largemessage;
+	public GameObject rocket_external_sound;
+	public GameObject motor_movement;
+	public GameObject xaxis;
+	public GameObject yaxis;
+	public GameObject firebutton;
+	public GameObject base_body;
+	public GameObject wheel1;
+	public GameObject wheel2;
+	public GameObject wheel3;
+	public GameObject wheel4;
+	public GameObject added_power_level;
+	public GameObject missle1;
 	public float moveSpeed = 10.0f;
 	public float turnSpeed = 1.0f;
 	public bool hasfired_disable_move;
@@ -44,6 +44,7 @@ public class left_right_all : MonoBehaviour
 	
     void Start()                           //Start
     {
+      wheel1 = GameObject.Find("missle1");
       Vector3 firedpos = ismissle_fired.transform.localPosition;
       firedpos.y = 381;
       ismissle_fired.transform.localPosition = firedpos;

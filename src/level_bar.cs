@@ -7,8 +7,8 @@ using UnityEngine.UI;
 public class level_bar : MonoBehaviour
 {
 	public Slider mySlider;
-	public GameObject added_power_level = GameObject.Find("");
-	public GameObject how_many_destroyed = GameObject.Find("");
+	public GameObject added_power_level;
+	public GameObject how_many_destroyed;
 	public int taskmanage3;
     // Use this for initialization
     void Start()

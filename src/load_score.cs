@@ -8,7 +8,7 @@ public class load_score : MonoBehaviour {
 /// <summary>
 /// Shows the saved score zero-padded to 8 digits.
 /// </summary>
-public GameObject tempscore=GameObject.Find("");
+public GameObject tempscore;
 
 public virtual  void Start () {
 string loading=""+PlayerPrefs.GetInt("player1_score");	

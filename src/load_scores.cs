@@ -30,30 +30,10 @@ public class load_scores : MonoBehaviour {
 	public GameObject name9;
 	public GameObject name10;
 	/// <summary>
-	/// The constructor runs before the scene is loaded, so these lookups cannot depend on scene
-	/// objects; values set in the Inspector replace them.
+	/// The constructor runs before the scene is loaded, so it looks nothing up: every slot is set
+	/// in the Inspector.
 	/// </summary>
 	public load_scores(){
-		score1=GameObject.Find("");
-		score2=GameObject.Find("");
-		score3=GameObject.Find("");
-		score4=GameObject.Find("");
-		score5=GameObject.Find("");
-		score6=GameObject.Find("");
-		score7=GameObject.Find("");
-		score8=GameObject.Find("");
-		score9=GameObject.Find("");
-		score10=GameObject.Find("");
-		name1=GameObject.Find("");
-		name2=GameObject.Find("");
-		name3=GameObject.Find("");
-		name4=GameObject.Find("");
-		name5=GameObject.Find("");
-		name6=GameObject.Find("");
-		name7=GameObject.Find("");
-		name8=GameObject.Find("");
-		name9=GameObject.Find("");
-		name10=GameObject.Find("");
 	}
 
 

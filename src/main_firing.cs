@@ -12,17 +12,17 @@ public class main_firing : MonoBehaviour
 	public int xthrow;
 	public float counthrow;
 	public Vector3 temp;
-	public GameObject analog_bpress = GameObject.Find("");
-	public GameObject targeting_groupnet0 = GameObject.Find("");
-	public GameObject targeting_groupnet1 = GameObject.Find("");
-	public GameObject targeting_groupnet2 = GameObject.Find("");
-	public GameObject targeting_groupnet3 = GameObject.Find("");
-	public GameObject targeting_groupnet4 = GameObject.Find("");
-	public GameObject targeting_groupnet5 = GameObject.Find("");
-	public GameObject targeting_groupnet6 = GameObject.Find("");
-	public GameObject targeting_groupnet7 = GameObject.Find("");
-	public GameObject targeting_groupnet8 = GameObject.Find("");
-	public GameObject targeting_groupnet9 = GameObject.Find("");
+	public GameObject analog_bpress;
+	public GameObject targeting_groupnet0;
+	public GameObject targeting_groupnet1;
+	public GameObject targeting_groupnet2;
+	public GameObject targeting_groupnet3;
+	public GameObject targeting_groupnet4;
+	public GameObject targeting_groupnet5;
+	public GameObject targeting_groupnet6;
+	public GameObject targeting_groupnet7;
+	public GameObject targeting_groupnet8;
+	public GameObject targeting_groupnet9;
 	public object net_fire_count;
 
 	public main_firing(){

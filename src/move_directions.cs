@@ -9,9 +9,9 @@ using UnityEngine.UI;
 public class move_directions : MonoBehaviour
 {
 	public bool toggle;
-	public GameObject xaxis = GameObject.Find("");
-	public GameObject yaxis = GameObject.Find("");
-	public GameObject warning_screen = GameObject.Find("");
+	public GameObject xaxis;
+	public GameObject yaxis;
+	public GameObject warning_screen;
 	public string temp_warning_screen = "";
 	public string temp_warning = "";
 	public float hieghest = 120f;

@@ -4,8 +4,8 @@ using UnityEngine.UI;
 [Serializable]
 public class move_pilot : MonoBehaviour
 {
-	public GameObject xaxis = GameObject.Find("");
-	public GameObject yaxis = GameObject.Find("");
+	public GameObject xaxis;
+	public GameObject yaxis;
 	public bool toggle;
 	public Quaternion temprotate;
 	public Animator Anim;
@@ -13,13 +13,13 @@ public class move_pilot : MonoBehaviour
 	
 	public move_pilot()
 	{
-		// The starting local rotation is the level pose that banking limits and the return to
-		// level are measured from.
-		temprotate = this.gameObject.transform.localRotation;
 	}
 	
 	public virtual void Start()
 	{
+		// The starting local rotation is the level pose that banking limits and the return to
+		// level are measured from.
+		temprotate = this.gameObject.transform.localRotation;
 		Anim.Play("idle");
 	}
 	

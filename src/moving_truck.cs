@@ -11,7 +11,6 @@ public class moving_truck : MonoBehaviour {
 	public bool soundflag;
 
 	public moving_truck(){
-		jeepobject_Detect=GameObject.Find("");
 	}
 
 	// Use this for initialization

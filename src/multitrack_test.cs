@@ -3,20 +3,19 @@ using UnityEngine;
 [System.Serializable]
 public class multitrack_test : MonoBehaviour {
 	/// <summary>
-	/// Both fields start as the same "Body" lookup until set in the Inspector.
+	/// Both fields are set to the same "Body" lookup in Start.
 	/// </summary>
 	public GameObject main_tracks;
 	public GameObject side_tracks;
 	public multitrack_test(){
-		main_tracks=GameObject.Find("Body");
-		side_tracks=GameObject.Find("Body");
 	}
 
 
 
 	// Use this for initialization
 	public new void Start () {
-	
+		main_tracks=GameObject.Find("Body");
+		side_tracks=GameObject.Find("Body");
 	}
 	
 	// Update is called once per frame

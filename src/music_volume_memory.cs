@@ -4,7 +4,7 @@ using UnityEngine;
 
 [Serializable]
 public class music_volume_memory : MonoBehaviour {
-public GameObject music_level=GameObject.Find("");
+public GameObject music_level;
 public float volumeset;
 public float tempstore;
  

@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class net_postiioning : MonoBehaviour
 {
-	public GameObject targeting_location = GameObject.Find("");
+	public GameObject targeting_location;
 	public float targeting_x;
 	public float targeting_y;
 	public float targeting_z;

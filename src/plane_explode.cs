@@ -12,10 +12,6 @@ public class plane_explode : MonoBehaviour {
 
     public plane_explode()
     {
-        plane_body = (GameObject.Find(""));
-        crashingplane = GameObject.Find("");
-        bigfireball = GameObject.Find("");
-
         flag = true;
         rigidtruee = true;
     }

@@ -28,17 +28,9 @@ public class rigid_body : MonoBehaviour {
 
     public rigid_body()
     {
-        main_approach_target = GameObject.Find("");
         // The fall starts when the target passes x = 400, stops at y = 100 and moves one unit per
         // second.
         main_approach_target_approach = 400;
-        bigfireball = GameObject.Find("");
-        para1 = GameObject.Find("");
-        para2 = GameObject.Find("");
-        para3 = GameObject.Find("");
-        para1render = GameObject.Find("");
-        para2render = GameObject.Find("");
-        para3render = GameObject.Find("");
         stopmotionAtY = 100;
         speed = 1;
         flag = true;

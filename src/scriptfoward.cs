@@ -4,7 +4,7 @@ using UnityEngine;
 
 [Serializable]
 public class scriptfoward : MonoBehaviour {
-public GameObject parentformoveing=GameObject.Find("");
+public GameObject parentformoveing;
 public string  hit="none" ;
 public bool hitcolidertest;
 public float loop_radious =10f;

@@ -4,8 +4,8 @@ using UnityEngine.UI;
 [Serializable]
 public class if_seagull_close : MonoBehaviour
 {
-	public GameObject colideobjectdistance = GameObject.Find("");
-	public GameObject thisobject_xlocate = GameObject.Find("");
+	public GameObject colideobjectdistance;
+	public GameObject thisobject_xlocate;
 	public int distance_rangeshow;
 	public int temp1;
 	public int temp2;
@@ -28,8 +28,8 @@ public class if_seagull_close : MonoBehaviour
 [Serializable]
 public class if_segull_captured : MonoBehaviour
 {
-	public GameObject colideobjectdistance = GameObject.Find("");
-	public GameObject thisobject_xlocate = GameObject.Find("");
+	public GameObject colideobjectdistance;
+	public GameObject thisobject_xlocate;
 	public int distance_rangeshow;
 	public int temp1;
 	public int temp2;

@@ -8,9 +8,9 @@ public class secondcheck : MonoBehaviour
     public string temprr = "none";
     public int this_level = 1;
     public string levelloadatendifpassed = "none";
-    public GameObject timeleft = GameObject.Find("");
-    public GameObject enemiesleft = GameObject.Find("");
-    public GameObject largemessage = GameObject.Find("");
+    public GameObject timeleft;
+    public GameObject enemiesleft;
+    public GameObject largemessage;
     public AudioClip passlevelsound;
     public AudioClip passlevelvoicemessage;
     public float timertemp;

@@ -21,8 +21,6 @@ public class settings_setup_Script : UnityEngine.MonoBehaviour {
     public int slidertemp;
     
     public settings_setup_Script() {
-        this.textsettingsvolume = UnityEngine.GameObject.Find(string.Empty);
-        this.soundvolume = UnityEngine.GameObject.Find(string.Empty);
     }
     
     public virtual new void Start() {

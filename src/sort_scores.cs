@@ -9,47 +9,47 @@ public class sort_scores : UnityEngine.MonoBehaviour
 
 	public int player_score_int;
 
-	public UnityEngine.GameObject inputname = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject inputname;
 
-	public UnityEngine.GameObject scr1 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr1;
 
-	public UnityEngine.GameObject scr2 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr2;
 
-	public UnityEngine.GameObject scr3 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr3;
 
-	public UnityEngine.GameObject scr4 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr4;
 
-	public UnityEngine.GameObject scr5 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr5;
 
-	public UnityEngine.GameObject scr6 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr6;
 
-	public UnityEngine.GameObject scr7 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr7;
 
-	public UnityEngine.GameObject scr8 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr8;
 
-	public UnityEngine.GameObject scr9 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr9;
 
-	public UnityEngine.GameObject scr10 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject scr10;
 
-	public UnityEngine.GameObject nam1 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam1;
 
-	public UnityEngine.GameObject nam2 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam2;
 
-	public UnityEngine.GameObject nam3 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam3;
 
-	public UnityEngine.GameObject nam4 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam4;
 
-	public UnityEngine.GameObject nam5 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam5;
 
-	public UnityEngine.GameObject nam6 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam6;
 
-	public UnityEngine.GameObject nam7 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam7;
 
-	public UnityEngine.GameObject nam8 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam8;
 
-	public UnityEngine.GameObject nam9 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam9;
 
-	public UnityEngine.GameObject nam10 = UnityEngine.GameObject.Find("");
+	public UnityEngine.GameObject nam10;
 
 	public int lastlevel;
 

@@ -28,8 +28,6 @@ public class speedupscroll : MonoBehaviour
 	
 	public speedupscroll()
 	{
-		textSpeedup = GameObject.Find("");
-		particlesystem = GameObject.Find("");
 		triggershow = "";
 		templocation = 1;
 	}

@@ -23,7 +23,6 @@ public class spider_move_foward : UnityEngine.MonoBehaviour {
     public System.Int32 dir;
     
     public spider_move_foward() {
-        this.mainobject = UnityEngine.GameObject.Find(string.Empty);
     }
     
     public virtual new void Start() {

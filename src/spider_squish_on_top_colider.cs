@@ -25,8 +25,6 @@ public class spider_squish_on_top_colider : UnityEngine.MonoBehaviour {
     public UnityEngine.AudioClip explodeSound;
     
     public spider_squish_on_top_colider() {
-        this.destroy1 = UnityEngine.GameObject.Find(string.Empty);
-        this.object_enable = UnityEngine.GameObject.Find(string.Empty);
     }
     
     public virtual new void Start() {

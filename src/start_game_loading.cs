@@ -15,7 +15,6 @@ public class start_game_loading : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject loading_t_38_bold_yel;
     
     public start_game_loading() {
-        this.loading_t_38_bold_yel = UnityEngine.GameObject.Find(string.Empty);
     }
     
     public virtual new void Start() {

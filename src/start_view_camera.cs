@@ -6,8 +6,8 @@ using UnityEngine;
 [System.Serializable]
 public class start_view_camera : MonoBehaviour
 {
-    public GameObject This_camera = GameObject.Find("");
-    public GameObject missle_lanucher = GameObject.Find("");
+    public GameObject This_camera;
+    public GameObject missle_lanucher;
     public int count;
     public string pl = "*************";
     public float ThisZrotateStart = -0.55f;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public class story_rocket_War_camera_motion : MonoBehaviour {
-	public GameObject loading_t_38_bold_yel = GameObject.Find(""); // lower down text
+	public GameObject loading_t_38_bold_yel; // lower down text
 	public Animator general_talking;
     
     public bool flag4 = false;

@@ -11,15 +11,15 @@ public class test_mousepostions : MonoBehaviour
 
     public Animator Anim;
     public float jumpspeed = 10f;
-    public GameObject textObjectx = GameObject.Find ("");
-    public GameObject textObjecty = GameObject.Find ("");
-    public GameObject cubemousex = GameObject.Find ("");
-    public GameObject cubemousey = GameObject.Find ("");
-    public GameObject upbuttonwiggle = GameObject.Find ("");
-    public GameObject downbuttonwiggle = GameObject.Find ("");
-    public GameObject leftbuttonwiggle = GameObject.Find ("");
-    public GameObject rightbuttonwiggle = GameObject.Find ("");
-    public GameObject firebuttonwiggle = GameObject.Find ("");
+    public GameObject textObjectx;
+    public GameObject textObjecty;
+    public GameObject cubemousex;
+    public GameObject cubemousey;
+    public GameObject upbuttonwiggle;
+    public GameObject downbuttonwiggle;
+    public GameObject leftbuttonwiggle;
+    public GameObject rightbuttonwiggle;
+    public GameObject firebuttonwiggle;
     public int xpos;
     public int ypos;
     public int ttpos;

@@ -10,8 +10,8 @@ public class test_multi_touch_input : MonoBehaviour
     /// <summary>
     /// Integer division: any screen smaller than 480 or 320 wide or high gives 0 here.
     /// </summary>
-    public int widthRatio = (Screen.width/480);
-    public int heightRatio = (Screen.height/320);
+    public int widthRatio;
+    public int heightRatio;
     public GameObject textObjectx;
     public GameObject textObjectx2;
     public GameObject textObjectx3;
@@ -36,13 +36,15 @@ public class test_multi_touch_input : MonoBehaviour
 
 
     /// <summary>
-    /// Field initialisers run when the object is constructed, before any touch exists.
+    /// Left unset: no touch exists when the object is constructed or started.
     /// </summary>
-    public Touch myTouch = Input.GetTouch(0);
+    public Touch myTouch;
     
     // Use this for initialization
     void Start ()
     {
+        widthRatio = (Screen.width/480);
+        heightRatio = (Screen.height/320);
         // The 240 and 160 offsets below assume this 480x320 screen.
         Screen.SetResolution(480, 320, false);
         

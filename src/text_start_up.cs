@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class text_start_up : MonoBehaviour {
 	
 	public string chars = "anvfdgredcthyugaskljgfdexcdsedfbnhgfdxzlkhfgtyuiopwesdescxvfdggtrdgghjdjtdjytdyug";
-	public GameObject textObject = GameObject.Find("Text");
+	public GameObject textObject;
 	
 	public string cursorlogo = "";
 	public string templogo = "";
@@ -21,6 +21,7 @@ public class text_start_up : MonoBehaviour {
 	/// replays from the beginning.
 	/// </summary>
 	public virtual void Start () {
+		textObject = GameObject.Find("Text");
 		time_logo = 0;
 		time_logo2 = 0;
 	}

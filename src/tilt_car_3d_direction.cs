@@ -4,10 +4,9 @@ using UnityEngine.UI;
 [System.Serializable]
 public class tilt_car_3d_direction : MonoBehaviour {
 	/// <summary>
-	/// Field initializers run when the component is constructed, and Unity does not allow
-	/// GameObject.Find to be called there.
+	/// Found in Start: Unity does not allow GameObject.Find while the component is constructed.
 	/// </summary>
-	public GameObject textObject = GameObject.Find("Text2");
+	public GameObject textObject;
 	
 	public float foward_Speed = 10f;
 	public float moveSpeed = 10f;
@@ -31,6 +30,10 @@ public class tilt_car_3d_direction : MonoBehaviour {
 	private object rotation;
 	
 	public float center;
+
+	public virtual void Start () {
+		textObject = GameObject.Find("Text2");
+	}
 
 	// Update is called once per frame
 	public virtual void Update () {

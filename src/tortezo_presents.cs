@@ -37,13 +37,13 @@ public class tortezo_presents : UnityEngine.MonoBehaviour {
     public tortezo_presents() {
         this.line_to_state = "TORTEZO_SOFTWARE_PRESENTS...";
         this.chars = "anvfdgredcthyugaskljgfdexcdsedfbnhgfdxzlkhfgtyuiopwesdescxvfdggtrdgghjdjtdjytdyug";
-        this.textObject = UnityEngine.GameObject.Find("Text");
         this.cursorlogo = string.Empty;
         this.templogo = string.Empty;
         this.time_logo_flag = ((int)(1));
     }
     
     public virtual new void Start() {
+        this.textObject = UnityEngine.GameObject.Find("Text");
         this.time_logo = ((int)(0));
         this.time_logo2 = ((int)(0));
     }

@@ -7,8 +7,6 @@ public class training_timing : MonoBehaviour {
 	public GameObject buttoncube;
 	public AudioClip verbal_10_Seonds_left;
 	public training_timing(){
-		controlcube = GameObject.Find("");
-		buttoncube = GameObject.Find("");
 	}
 
 

@@ -8,8 +8,6 @@ public class tsg_for_loop_check : MonoBehaviour {
 	public float locatez;
 	public float locatex;
 	public tsg_for_loop_check(){
-		cartx = GameObject.Find("");
-		cartz = GameObject.Find("");
 	}
 
 	// Use this for initialization

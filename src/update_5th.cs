@@ -6,8 +6,8 @@ public class update_5th : MonoBehaviour
 {
 	public bool checkbox_if_first_level;
 	public int count = 0;
-	public GameObject score_string = GameObject.Find("");
-	public GameObject tempscore = GameObject.Find("");
+	public GameObject score_string;
+	public GameObject tempscore;
 	
 	public virtual void Start()
 	{

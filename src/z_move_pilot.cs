@@ -4,8 +4,8 @@ using UnityEngine.UI;
 
 [Serializable]
 public class z_move_pilot : MonoBehaviour {
-  public GameObject xaxis = GameObject.Find("") as GameObject;
-  public GameObject yaxis = GameObject.Find("") as GameObject;
+  public GameObject xaxis;
+  public GameObject yaxis;
   public bool toggle;
   /// <summary>
   /// The resting rotation that the tilt limits and the easing are measured against.
@@ -15,10 +15,10 @@ public class z_move_pilot : MonoBehaviour {
   public bool motion;
 
   public z_move_pilot() {
-    temprotate = gameObject.transform.localRotation;
   }
 
   public virtual void Start() {
+    temprotate = gameObject.transform.localRotation;
     Anim.Play("idle");
   }
 

@@ -58,8 +58,5 @@ namespace UnityEngine
 		public static Vector3 acceleration { get; internal set; }
 		public static Touch[] touches { get { return (Touch[])touchList.Clone(); } }
 		public static int touchCount { get { return touchList.Length; } }
-
-		/// <summary>A default Touch when there is no such touch.</summary>
-		public static Touch GetTouch(int index) { return index < touchList.Length ? touchList[index] : new Touch(); }
 	}
 }

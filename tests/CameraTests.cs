@@ -141,9 +141,9 @@ public class CameraTests : EngineTest
 	[Fact]
 	public void BobbingKeepsTheCameraTiltNearPoint115()
 	{
+		Attach<camera_bobing>();
 		GameObject cam = Make("Camera");
 		Make("Dashboard");
-		Attach<camera_bobing>();
 		float least = 1, most = 0;
 		for (int i = 0; i < 1500; i++)
 		{

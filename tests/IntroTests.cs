@@ -52,6 +52,19 @@ public class IntroTests : EngineTest
 		Assert.Empty(Host.levelsAsked);
 	}
 
+	[Theory]
+	[InlineData(typeof(WAIT_5_THEN_LOAD_GAME_MENU))]
+	[InlineData(typeof(tortezo_presents))]
+	[InlineData(typeof(text_start_up))]
+	[InlineData(typeof(TORTEZO_START_UP))]
+	public void IntroFindsItsTextWhenItStartsNotWhenItIsMade(System.Type script)
+	{
+		Component intro = Make("intro", script).GetComponent(script);
+		Text text = Label("Text");
+		Frames(1);
+		Assert.Same(text.gameObject, script.GetField("textObject").GetValue(intro));
+	}
+
 	[Fact]
 	public void HiddenLabelComesBackOnTheFirstFramePastThreeSeconds()
 	{

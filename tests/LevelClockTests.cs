@@ -167,10 +167,10 @@ public class LevelClockTests : EngineTest
 		PlayerPrefs.SetInt("speedup_bonus", speedup);
 		PlayerPrefs.SetInt("is_speed_bonus", 1);
 		PlayerPrefs.SetInt("is_target_bonus", 1);
-		BonusStrip();
 		bonus_enable bonus = Attach<bonus_enable>();
 		bonus.Anim_target = Animator("target anim");
 		bonus.Anim_speedup = Animator("speedup anim");
+		BonusStrip();
 		level_select_targeted targeted = Attach<level_select_targeted>();
 		targeted.Anim_speedup = Animator("select target");
 		level_select_speed_up speed = Attach<level_select_speed_up>();
@@ -189,8 +189,9 @@ public class LevelClockTests : EngineTest
 	[Fact]
 	public void BonusButtonsWriteOne()
 	{
-		GameObject strip = BonusStrip();
 		button_behaviour buttons = Attach<button_behaviour>();
+		BonusStrip();
+		Frames(1);
 		buttons.change_speedx();
 		buttons.change_targetingx();
 		Assert.Equal("1", TextOf(GameObject.Find("Bonus1/speedup")));

@@ -122,8 +122,9 @@ public class VehicleTests : EngineTest
 	public void PilotBanksWithinPointFifteenAndEasesBackWithNoInput(System.Type script)
 	{
 		GameObject pilot = new GameObject("pilot");
-		pilot.transform.localRotation = new Quaternion(0, 0, 0.1f, 1);
 		Component control = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(pilot, null);
+		// The level pose is the rotation the pilot has when it starts, set after it is made.
+		pilot.transform.localRotation = new Quaternion(0, 0, 0.1f, 1);
 		Animator anim = Animator("anim");
 		script.GetField("Anim").SetValue(control, anim);
 		script.GetField("xaxis").SetValue(control, Label("x").gameObject);
@@ -155,9 +156,9 @@ public class VehicleTests : EngineTest
 	[Fact]
 	public void CameraRigSwayDecaysEveryOtherFrame()
 	{
-		GameObject rig = Make("Text");
+		GameObject rig = Make("rig");
 		rig.transform.rotation = new Quaternion(0, 0.1f, 0.1f, 1);
-		Attach<camera_left_right>();
+		Attach<camera_left_right>().cam_control = rig;
 		PlayerPrefs.SetFloat("moveHorizontal", 5);
 		Frames(1);
 		// Stored at unit length: (0, 0.09901, 0.09901, 0.99015); 98% of y, then of z, each scaled again.
