@@ -291,6 +291,7 @@ public class analog_fast : MonoBehaviour {
        	xpos = (int)touches[0].position.x;
        	ypos = (int)touches[0].position.y;
        		//virtual joystick
+       		Setupjoypad();
        		Setupfirebutton();
        		SetupBonusbuttons();
 		//just the 1st or 2nd so far
@@ -299,6 +300,9 @@ public class analog_fast : MonoBehaviour {
      		xpos = (int)touches[1].position.x;
        		ypos = (int)touches[1].position.y;
        		//virtual joystick
+       		Setupjoypad();
+       		// The second finger can press fire, but not release the first finger's press.
+       		if(analog_bpress.GetComponent<Text>().text != "1")
        		Setupfirebutton();
        		SetupBonusbuttons(); 	
        		}

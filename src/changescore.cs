@@ -114,6 +114,11 @@ public class changescore : MonoBehaviour {
 		score3=PlayerPrefs.GetString("score3");
 		score4=PlayerPrefs.GetString("score4");
 		score5=((Text)(NAMEINPUT.GetComponent(typeof(Text)))).text;
+		// A score that does not beat the fifth entry keeps that entry as it is.
+		if (temp5 <= PlayerPrefs.GetInt("total5")){
+			temp5 = PlayerPrefs.GetInt("total5");
+			score5 = PlayerPrefs.GetString("score5");
+		}
 		object orgvalue = null;
 		object orgname=null;
 		// Each step compares the pair just below, so the order from entry four up to entry one is

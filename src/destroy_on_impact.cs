@@ -19,6 +19,7 @@ public class destroy_on_impact : MonoBehaviour
     }
     void OnControllerColliderHit (ControllerColliderHit hit)
     {
+        if (missle)
         Destroy(missle.gameObject);
     }
 }

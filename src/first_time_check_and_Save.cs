@@ -17,7 +17,7 @@ public class first_time_check_and_Save : MonoBehaviour {
 		float effects_volume = 1.0f;
 		
 		// The preference is read on every frame.
-		if(PlayerPrefs.GetInt("game_volume") < 0 &  PlayerPrefs.GetInt("game_volume") > 1)
+		if(PlayerPrefs.GetInt("game_volume") < 0 ||  PlayerPrefs.GetInt("game_volume") > 1)
 		{
 			PlayerPrefs.SetInt("game_volume", (int)game_volume);
 			PlayerPrefs.SetInt("effects_volume", (int)effects_volume);

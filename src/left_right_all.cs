@@ -111,8 +111,8 @@ public class left_right_all : MonoBehaviour
 		if (countflagout>8) 	
 		{
 			largemessage.GetComponent<Text>().text = "Fast FFWD 10X";
-			// Physics step is raised with timeScale so the fixed step is set to 10 seconds here.
-			Time.fixedDeltaTime = 10;
+			// Physics step is raised with timeScale, from the default 0.02 s to 0.2 s.
+			Time.fixedDeltaTime = 0.2f;
 			Time.timeScale = 10;
 			flagout = false;
 		}
@@ -179,36 +179,37 @@ public class left_right_all : MonoBehaviour
 				
 				// Each 0.2 second band sets one power level; between 0.6 and 0.8 none is set, so
 				// level 2 stays shown.
+				string shownlevel = added_power_level.GetComponent<Text>().text;
 				if (waitcount > 0 && waitcount < 0.2f)
 				{				
 				added_power_level.GetComponent<Text>().text = "0";
-				flagm = false;
+				if (shownlevel != "0") flagm = false;
 				}				
 				if (waitcount > 0.2f && waitcount < 0.4f)
 				{	
 				added_power_level.GetComponent<Text>().text = "1";
-				flagm = false;
+				if (shownlevel != "1") flagm = false;
 				}
 				if (waitcount > 0.4f && waitcount < 0.6f)
 				{	
 				added_power_level.GetComponent<Text>().text = "2";
-				flagm = false;
+				if (shownlevel != "2") flagm = false;
 				}				
 		
 				if (waitcount > 0.8f && waitcount < 1.0f)
 				{	
 				added_power_level.GetComponent<Text>().text = "3";
-				flagm = false;
+				if (shownlevel != "3") flagm = false;
 				}				
 				if (waitcount > 1.0f && waitcount < 1.2f)
 				{	
 				added_power_level.GetComponent<Text>().text = "4";
-				flagm = false;
+				if (shownlevel != "4") flagm = false;
 				}					
 				if (waitcount > 1.2f && waitcount < 1.4f) 
 				{
 				added_power_level.GetComponent<Text>().text = "5";
-				flagm = false;						
+				if (shownlevel != "5") flagm = false;						
 				}
 				// Past 1.4 seconds the charge wraps to 0 and starts over.
 				if (waitcount > 1.4f) waitcount = 0; 

@@ -125,7 +125,7 @@ public class level_time_limit : MonoBehaviour
 				disapearin2sec4.renderer.enabled =true;
 			}
 		}
-		if(timerttt > 6 && timerttt < 10){
+		if(timerttt > 6 && timerttt < 10 && !flag3){
 			disapearin2sec3.renderer.enabled =false;
 			disapearin2sec4.renderer.enabled =false;
 			if(firstlevel){
@@ -151,16 +151,13 @@ public class level_time_limit : MonoBehaviour
 			flag1=true;
 			((Text)message_text.GetComponent(typeof(Text))).text="By ENEMY!";
 		}
-		// Difficulty is applied by moving the clock rather than the limit. Skill -1 subtracts 20,
-		// so 146-20 leaves about 140s shown. Skill 1 adds 25, so about 100s remains. Skill 0
-		// leaves 120s.
+		// Difficulty is applied by moving the clock rather than the limit. Skill -1 subtracts 20
+		// once the backdrop is hidden at 21, so about 140s is shown. Skill 1 adds 25, so about 100s
+		// remains. Skill 0 leaves 120s.
 		if(timerttt > 20 && !flag2){
 			flag2=true;
 			if(PlayerPrefs.GetInt("skill_level") ==-1){
 				((Text)message_text.GetComponent(typeof(Text))).text="140s";
-				// The -20 pulls the clock back below 20 and 18, but flag0 and flag2 are already
-				// set, so those steps do not repeat.
-				timerttt-=20;
 			}
 			if(PlayerPrefs.GetInt("skill_level") ==0){
 				((Text)message_text.GetComponent(typeof(Text))).text="120s";
@@ -177,6 +174,11 @@ public class level_time_limit : MonoBehaviour
 		if(timerttt > 21 && !flag3){
 			flag3=true;
 			backdrop.renderer.enabled =false;
+			// The -20 pulls the clock back below 21, but the steps up to here are flagged or only
+			// hide, so nothing shows again.
+			if(PlayerPrefs.GetInt("skill_level") ==-1){
+				timerttt-=20;
+			}
 		}
 		
 		// Message follow position

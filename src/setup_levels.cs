@@ -157,6 +157,7 @@ if(timercount>1+temptime&&flag1==true)
 		tempr="0"+tempr;
 		}
 		game_score.GetComponent<UnityEngine.UI.Text>().text=tempr;
+		PlayerPrefs.SetInt("player1_score",score_total);
 		}
 	}
 
@@ -195,8 +196,7 @@ if(timercount>0.4f+temptime&&flag2==true)
 		tempr="0"+tempr;
 		}
 		game_score.GetComponent<UnityEngine.UI.Text>().text=tempr;
-		// Only the seconds phase saves the running score. Missile points are saved with it on the
-		// next seconds tick.
+		// Both phases save the running score on each tick.
 		PlayerPrefs.SetInt("player1_score",score_total);
 		}
 	}

@@ -67,11 +67,11 @@ public class story_rocket_War_camera_motion : MonoBehaviour {
 		if(timetest > 16f)
 		{
 			// Each frame the position eases by 2% toward a fixed point: y tends to 11 (.22/.02), z
-			// to 47.2, and x to 82.
+			// to 47.2, and x to 82; the yaw tends to 182 degrees.
 			transform.position = new Vector3(transform.position.x, transform.position.y*.98f+.22f, transform.position.z);
 			transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z*.98f+.944f);
 			transform.position = new Vector3(transform.position.x*.98f+1.64f, transform.position.y, transform.position.z);
-			transform.rotation = new Quaternion(transform.rotation.x,transform.rotation.y*.98f+3.64f,transform.rotation.z,transform.rotation.w);
+			transform.eulerAngles = new Vector3(transform.eulerAngles.x,transform.eulerAngles.y*.98f+3.64f,transform.eulerAngles.z);
 			
 			// Play restarts the "talking" state every frame after 16 seconds.
 			general_talking.Play("talking");

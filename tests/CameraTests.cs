@@ -111,6 +111,7 @@ public class CameraTests : EngineTest
 		Assert.Equal("talking", story.general_talking.state);
 		FramesUntil(() => story.timetest > 29.9f, 200, 0.1f);
 		Assert.Empty(Host.levelsAsked);
+		Assert.InRange(story.transform.eulerAngles.y, 182.5f, 190);
 		Frames(2, 0.1f);
 		Assert.Equal("4", Host.levelsAsked[0]);
 		Assert.Equal("LOADING.. PLEASE WAIT......", story.loading_t_38_bold_yel.GetComponent<Text>().text);

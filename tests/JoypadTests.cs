@@ -55,6 +55,21 @@ public class JoypadTests : EngineTest
 		Assert.Equal("2", TextOf(pad.analog_xaxis));
 	}
 
+	[Fact]
+	public void TouchesMoveTheStickAndASecondFingerKeepsTheFirstFingersFirePress()
+	{
+		analog_fast pad = Joypad();
+		pad.UseMouseInstead = false;
+		Host.SetTouches(new Vector2(101, 92));
+		Frames(1);
+		Assert.Equal("2", TextOf(pad.analog_xaxis));
+
+		Host.SetTouches(new Vector2(462, 70), new Vector2(30, 92));
+		Frames(1);
+		Assert.Equal("1", TextOf(pad.analog_bpress));
+		Assert.Equal("-6", TextOf(pad.analog_xaxis));
+	}
+
 	[Theory]
 	[InlineData(462, 70, "1")]
 	[InlineData(300, 70, "0")]

@@ -52,6 +52,17 @@ public class LauncherTests : EngineTest
 	}
 
 	[Fact]
+	public void PowerUpClipPlaysOncePerPowerLevel()
+	{
+		left_right_all launcher = Launcher();
+		launcher.misslepoweringup = new AudioClip();
+		Host.SetKey("space", true);
+		Frames(30);
+		Assert.Equal("2", TextOf(launcher.added_power_level));
+		Assert.Equal(3, Host.clipsPlayed.FindAll(c => c == launcher.misslepoweringup).Count);
+	}
+
+	[Fact]
 	public void AShotBlocksMovingAndFiringForTheDelay()
 	{
 		left_right_all launcher = Launcher();
@@ -86,6 +97,7 @@ public class LauncherTests : EngineTest
 		Frames(2, 0.1f);
 		Assert.Equal("Fast FFWD 10X", TextOf(launcher.largemessage));
 		Assert.Equal(10, Time.timeScale);
+		Assert.Equal(0.2f, Time.fixedDeltaTime);
 	}
 
 	[Theory]

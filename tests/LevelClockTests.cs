@@ -71,14 +71,17 @@ public class LevelClockTests : EngineTest
 	}
 
 	[Theory]
-	[InlineData(-1, "140s", 0.25f)]
-	[InlineData(1, "100s", 45.25f)]
-	public void SkillMovesTheClockInsteadOfTheLimit(int skill, string shown, float clockAt)
+	[InlineData(-1, "140s", 1.25f)]
+	[InlineData(1, "100s", 46.25f)]
+	public void SkillMovesTheClockInsteadOfTheLimitAndNoIntroStepShowsAgain(int skill, string shown, float clockAt)
 	{
 		level_time_limit clock = Clock(skill, "G");
-		RunTo(20);
+		RunTo(21);
 		Assert.Equal(shown, TextOf(clock.message_text));
 		Assert.Equal(clockAt, clock.timerttt);
+		Assert.False(clock.backdrop.renderer.enabled);
+		RunTo(27);
+		Assert.False(clock.disapearin2sec.renderer.enabled);
 	}
 
 	[Fact]
@@ -148,6 +151,23 @@ public class LevelClockTests : EngineTest
 		RunTo(120);
 		Assert.Equal(1000 + 10000 + 87 * 15, PlayerPrefs.GetInt("player1_score"));
 		for (int level = 1; level <= 17; level++) Assert.Equal(tsg || level <= 4, buttons[level - 1].active);
+	}
+
+	[Fact]
+	public void MissileBonusIsSavedWithNoSecondsLeft()
+	{
+		PlayerPrefs.SetInt("missles_count_level", 2);
+		PlayerPrefs.SetInt("player1_score", 1000);
+		PlayerPrefs.SetString("seconds_left", "0s");
+		setup_levels tally = Attach<setup_levels>();
+		tally.bonus_screen = Label("bonus").gameObject;
+		tally.bonus_5000 = Label("5000").gameObject;
+		tally.game_score = Label("score").gameObject;
+		tally.fullversionbutton = Make("full");
+		Give(tally, f => Make(f), Numbered("bbuttonl", 17));
+		RunTo(20);
+		Assert.Equal("00011000", TextOf(tally.game_score));
+		Assert.Equal(11000, PlayerPrefs.GetInt("player1_score"));
 	}
 
 	static GameObject BonusStrip()

@@ -17,8 +17,7 @@ public class ScoreAndCoinsTests : EngineTest
 		return board;
 	}
 
-	[Fact]
-	public void NewScoreRisesToItsPlaceInTheFiveEntryTable()
+	static void SeedTable()
 	{
 		int[] totals = { 4000, 2790, 2200, 1670, 400 };
 		for (int i = 0; i < 5; i++)
@@ -26,6 +25,16 @@ public class ScoreAndCoinsTests : EngineTest
 			PlayerPrefs.SetInt("total" + (i + 1), totals[i]);
 			PlayerPrefs.SetString("score" + (i + 1), defaultNames[i]);
 		}
+	}
+
+	static int[] Totals() { return Enumerable.Range(1, 5).Select(i => PlayerPrefs.GetInt("total" + i)).ToArray(); }
+
+	static string[] Names() { return Enumerable.Range(1, 5).Select(i => PlayerPrefs.GetString("score" + i)).ToArray(); }
+
+	[Fact]
+	public void NewScoreRisesToItsPlaceInTheFiveEntryTable()
+	{
+		SeedTable();
 		PlayerPrefs.SetInt("score", 2500);
 		changescore board = Board();
 		board.NAMEINPUT.GetComponent<Text>().text = "Zed";
@@ -34,10 +43,22 @@ public class ScoreAndCoinsTests : EngineTest
 		Assert.Equal("2500", board.score.GetComponent<Text>().text);
 
 		board.highscoreupdate();
-		Assert.Equal(new[] { 4000, 2790, 2500, 2200, 1670 }, Enumerable.Range(1, 5).Select(i => PlayerPrefs.GetInt("total" + i)));
-		Assert.Equal(new[] { "Ace Rider", "Max Comet", "Zed", "Nova Blake", "Rex Harlow" }, Enumerable.Range(1, 5).Select(i => PlayerPrefs.GetString("score" + i)));
+		Assert.Equal(new[] { 4000, 2790, 2500, 2200, 1670 }, Totals());
+		Assert.Equal(new[] { "Ace Rider", "Max Comet", "Zed", "Nova Blake", "Rex Harlow" }, Names());
 		Assert.False(board.inputs.active);
 		Assert.True(board.buttonsset.active);
+	}
+
+	[Fact]
+	public void ScoreBelowTheFifthEntryLeavesTheTableAsItIs()
+	{
+		SeedTable();
+		PlayerPrefs.SetInt("score", 300);
+		changescore board = Board();
+		board.NAMEINPUT.GetComponent<Text>().text = "Zed";
+		board.highscoreupdate();
+		Assert.Equal(new[] { 4000, 2790, 2200, 1670, 400 }, Totals());
+		Assert.Equal(defaultNames, Names());
 	}
 
 	[Fact]

@@ -37,6 +37,16 @@ public class SettingsTests : EngineTest
 	}
 
 	[Fact]
+	public void StoredVolumeOutOfRangeIsResetToTheDefaults()
+	{
+		PlayerPrefs.SetInt("game_volume", 5);
+		Attach<first_time_check_and_Save>();
+		Frames(1);
+		Assert.Equal(0, PlayerPrefs.GetInt("game_volume"));
+		Assert.Equal(1, PlayerPrefs.GetInt("effects_volume"));
+	}
+
+	[Fact]
 	public void SkillStoredAsAnIntReachesTheSliderOnlyThroughTheFirstUpdateFix()
 	{
 		PlayerPrefs.SetInt("skill_level", -1);
