@@ -44,18 +44,18 @@ public class WALKING_SCRIPT : UnityEngine.MonoBehaviour
         {
             this.TEMPDIR = false;
             var temprotation = 180;
-            var rot1 = this.childmotion.transform.localRotation;
+            var rot1 = this.childmotion.transform.localRotation.eulerAngles;
             rot1.y = temprotation;
-            this.childmotion.transform.localRotation = rot1;
+            this.childmotion.transform.localRotation = UnityEngine.Quaternion.Euler(rot1);
         }
         if (this.transform.localPosition.z >= -120)
         {}
         else
         {
             this.TEMPDIR = true;
-            var rot0 = this.childmotion.transform.localRotation;
+            var rot0 = this.childmotion.transform.localRotation.eulerAngles;
             rot0.y = 0;
-            this.childmotion.transform.localRotation = rot0;
+            this.childmotion.transform.localRotation = UnityEngine.Quaternion.Euler(rot0);
         }
     }
     public virtual void Main()

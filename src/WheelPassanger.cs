@@ -18,9 +18,9 @@ public class wheelpassanger : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		// The yaw is overwritten every frame: 225 with left, 135 with right, 0 with neither. With
-		// both keys held, right wins and gives 135.
-		temp = 0;
+		// The yaw is overwritten every frame: 225 with left, 135 with right, the 180 centre with
+		// neither. With both keys held, right wins and gives 135.
+		temp = centerpos;
 		if (Input.GetKey(KeyCode.LeftArrow))
 		{
 			transform.Rotate(Vector3.up, -turnSpeed * Time.deltaTime);

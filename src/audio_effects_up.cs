@@ -26,5 +26,6 @@ public class audio_effects_up : MonoBehaviour {
 			GetComponent<AudioSource>().Play ();
 			}
 	 	}
+	 	else GetComponent<AudioSource>().Stop ();
 	}
 }

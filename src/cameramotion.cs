@@ -58,9 +58,9 @@ public class cameramotion : UnityEngine.MonoBehaviour {
         else {
             this.camera.fieldOfView = UnityEngine.Mathf.Lerp(this.camera.fieldOfView, ((float)(this.normal)), (UnityEngine.Time.deltaTime * this.smooth));
         }
-        // This runs after the branch on every frame and pulls the FOV toward normal again, adding
-        // time_in first.
-        this.camera.fieldOfView = UnityEngine.Mathf.Lerp((this.camera.fieldOfView + this.time_in), ((float)(this.normal)), (UnityEngine.Time.deltaTime * this.smooth));
+        // This runs after the branch on every frame and pulls the FOV toward the same target again,
+        // adding time_in first.
+        this.camera.fieldOfView = UnityEngine.Mathf.Lerp((this.camera.fieldOfView + this.time_in), ((float)((this.isZoomed == notzoomed) ? this.zoom : this.normal)), (UnityEngine.Time.deltaTime * this.smooth));
     }
     
     public virtual void Main() {

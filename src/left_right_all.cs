@@ -122,8 +122,9 @@ public class left_right_all : MonoBehaviour
 		if (!hasfired_disable_move && !movementdisabled)               //Basic movement
 		{
 			
-			// Left moves only while z is above maxy, and right only while z is below miny.
-			if ((base_body.transform.localPosition.z > maxy) && Input.GetKey(KeyCode.LeftArrow)) 
+			// Left raises z only while z is below miny, and right lowers it only while z is above
+			// maxy, the same bounds as the axis.
+			if ((base_body.transform.localPosition.z < miny) && Input.GetKey(KeyCode.LeftArrow)) 
 			{
 			motorflag = 1;
 			// The left arrow turns the wheels twice as fast as the axis does.
@@ -142,7 +143,7 @@ public class left_right_all : MonoBehaviour
 			base_body.transform.Translate(new Vector3(0, 0, -1) * turnSpeed *timehold*zaxisval*0.08f*speedup); 
 			}
 			
-			if ((base_body.transform.localPosition.z < miny) && Input.GetKey(KeyCode.RightArrow)) 
+			if ((base_body.transform.localPosition.z > maxy) && Input.GetKey(KeyCode.RightArrow)) 
 			{
 			motorflag = 1;
 			objectMover = -turnSpeed*timehold*20 * speedup; 

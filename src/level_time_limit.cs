@@ -88,7 +88,7 @@ public class level_time_limit : MonoBehaviour
 			}
 			if(timerttt3 > 1.5f && !flagv5){
 				flagv5=true;
-				Time.fixedDeltaTime=1;
+				Time.fixedDeltaTime=0.02f;
 				Time.timeScale=1;
 				AudioSource.PlayClipAtPoint(game_over_sound_clip, transform.position);
 			}
@@ -98,12 +98,12 @@ public class level_time_limit : MonoBehaviour
 				flagv6=true;
 				// Test for highscore
 				if(PlayerPrefs.GetInt("highscore") ==1){
-					Time.fixedDeltaTime=1;
+					Time.fixedDeltaTime=0.02f;
 					Time.timeScale=1;
 					PlayerPrefs.SetString("game","lost");
 					Application.LoadLevel("highscore_enter_name");
 				} else {
-					Time.fixedDeltaTime=1;
+					Time.fixedDeltaTime=0.02f;
 					Time.timeScale=1;
 					Application.LoadLevel("lost_Game");
 				}
@@ -210,7 +210,7 @@ public class level_time_limit : MonoBehaviour
 		// Targeted Is About To Strike You
 		if(timerttt > 133 && !flagv2){
 			flagv2=true;
-			Time.fixedDeltaTime=1;
+			Time.fixedDeltaTime=0.02f;
 			Time.timeScale=1;
 			((Text)LARGEMESSAGE.GetComponent(typeof(Text))).text="";
 			AudioSource.PlayClipAtPoint(verbal_alarm, transform.position);
@@ -218,7 +218,7 @@ public class level_time_limit : MonoBehaviour
 		// 10 seconds Left
 		if(timerttt > 136 && !flagv3){
 			flagv3=true;
-			Time.fixedDeltaTime=1;
+			Time.fixedDeltaTime=0.02f;
 			Time.timeScale=1;
 			AudioSource.PlayClipAtPoint(verbal_10_Seonds_left, transform.position);
 		}

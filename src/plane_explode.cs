@@ -28,6 +28,7 @@ public class plane_explode : MonoBehaviour {
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
+        if (crashingplane)
         Destroy(crashingplane.gameObject);
         gameObject.rigidbody.isKinematic = true;
     }
@@ -38,7 +39,7 @@ public class plane_explode : MonoBehaviour {
 
         // flag goes false only once plane_body passes crashingplane plus distance_offsetx on local
         // x. Start sets it back to true.
-        if ((plane_body.transform.localPosition.x > (crashingplane.transform.localPosition.x + distance_offsetx)) && flag)
+        if (crashingplane && (plane_body.transform.localPosition.x > (crashingplane.transform.localPosition.x + distance_offsetx)) && flag)
         {
             flag = false;
         }

@@ -131,7 +131,7 @@ public class CameraTests : EngineTest
 
 		Host.SetKey("z", true);
 		Frames(60);
-		Assert.True(motion.camera.fieldOfView < 50);
+		Assert.Equal(20, motion.camera.fieldOfView, 1);
 		Host.SetKey("z", false);
 		Frames(1);
 		Host.SetKey("z", true);

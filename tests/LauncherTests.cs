@@ -102,9 +102,9 @@ public class LauncherTests : EngineTest
 
 	[Theory]
 	[InlineData("left", -10, 10, 0, 0.2f)]
-	[InlineData("left", 5, 10, 0, 0f)]
+	[InlineData("left", -10, -5, 0, 0f)]
 	[InlineData("right", -10, 10, 0, -0.2f)]
-	[InlineData("right", -10, -5, 0, 0f)]
+	[InlineData("right", 5, 10, 0, 0f)]
 	[InlineData("left", -10, 10, 1, 0.8f)]
 	public void ArrowsMoveTheBaseWithinItsBoundsAndFourTimesAsFarWithTheSpeedBonus(string key, int maxy, int miny, int bonus, float z)
 	{

@@ -90,12 +90,12 @@ public class PropTests : EngineTest
 		Assert.InRange(z.Max(), 120, 122.1f);
 		Assert.InRange(x.Min(), -175.1f, -150);
 		Assert.InRange(x.Max(), 150, 175.1f);
-		// Past 120, y = 180 is stored at unit length, a turn of 179.36 degrees; past -120, y = 0 leaves the identity.
+		// Past 120 the legs turn to a yaw of 180 degrees; past -120 back to 0, the identity.
 		Assert.Equal(0, turned[1].x);
 		Assert.Equal(0, turned[1].z);
-		Assert.Equal(0.99998f, turned[1].y, 5);
-		Assert.Equal(0.00556f, turned[1].w, 5);
-		Assert.Equal(179.36f, turned[1].eulerAngles.y, 2);
+		Assert.Equal(1, turned[1].y, 5);
+		Assert.Equal(0, turned[1].w, 5);
+		Assert.Equal(180, turned[1].eulerAngles.y, 2);
 		Assert.Equal(Quaternion.identity, turned[0]);
 	}
 

@@ -38,7 +38,7 @@ public class VehicleTests : EngineTest
 	[Theory]
 	[InlineData("left", 225)]
 	[InlineData("right", 135)]
-	[InlineData(null, 0)]
+	[InlineData(null, 180)]
 	public void PassengerWheelTakesTheYawOfTheKeyHeld(string key, float yaw)
 	{
 		wheelpassanger wheel = Attach<wheelpassanger>();
