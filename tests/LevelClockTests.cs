@@ -118,22 +118,29 @@ public class LevelClockTests : EngineTest
 		Assert.Equal("l4_optimise", Host.levelsAsked[1]);
 	}
 
+	/// <summary>The bonus tally after a run with two missiles left, a score of 1000 and these seconds left.</summary>
+	static setup_levels Tally(string secondsLeft, out GameObject[] buttons)
+	{
+		PlayerPrefs.SetInt("missles_count_level", 2);
+		PlayerPrefs.SetInt("player1_score", 1000);
+		PlayerPrefs.SetString("seconds_left", secondsLeft);
+		setup_levels tally = Attach<setup_levels>();
+		tally.bonus_screen = Label("bonus").gameObject;
+		tally.bonus_5000 = Label("5000").gameObject;
+		tally.game_score = Label("score").gameObject;
+		tally.fullversionbutton = Make("full");
+		buttons = Give(tally, f => Make(f), Numbered("bbuttonl", 17));
+		return tally;
+	}
+
 	[Theory]
 	[InlineData(false)]
 	[InlineData(true)]
 	public void TallyAddsTheMissilesAndSecondsThenShowsTheLevelsReached(bool tsg)
 	{
-		PlayerPrefs.SetInt("missles_count_level", 2);
-		PlayerPrefs.SetInt("player1_score", 1000);
-		PlayerPrefs.SetString("seconds_left", "87s");
 		PlayerPrefs.SetInt("level_number", 3);
-		setup_levels tally = Attach<setup_levels>();
+		setup_levels tally = Tally("87s", out GameObject[] buttons);
 		tally.tsg = tsg;
-		tally.bonus_screen = Label("bonus").gameObject;
-		tally.bonus_5000 = Label("5000").gameObject;
-		tally.game_score = Label("score").gameObject;
-		tally.fullversionbutton = Make("full");
-		GameObject[] buttons = Give(tally, f => Make(f), Numbered("bbuttonl", 17));
 		RunTo(5.9f);
 		Assert.Equal("", TextOf(tally.game_score));
 		RunTo(6.1f);
@@ -156,15 +163,7 @@ public class LevelClockTests : EngineTest
 	[Fact]
 	public void MissileBonusIsSavedWithNoSecondsLeft()
 	{
-		PlayerPrefs.SetInt("missles_count_level", 2);
-		PlayerPrefs.SetInt("player1_score", 1000);
-		PlayerPrefs.SetString("seconds_left", "0s");
-		setup_levels tally = Attach<setup_levels>();
-		tally.bonus_screen = Label("bonus").gameObject;
-		tally.bonus_5000 = Label("5000").gameObject;
-		tally.game_score = Label("score").gameObject;
-		tally.fullversionbutton = Make("full");
-		Give(tally, f => Make(f), Numbered("bbuttonl", 17));
+		setup_levels tally = Tally("0s", out _);
 		RunTo(20);
 		Assert.Equal("00011000", TextOf(tally.game_score));
 		Assert.Equal(11000, PlayerPrefs.GetInt("player1_score"));

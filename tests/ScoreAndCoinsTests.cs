@@ -17,7 +17,8 @@ public class ScoreAndCoinsTests : EngineTest
 		return board;
 	}
 
-	static void SeedTable()
+	/// <summary>The default table stored, and a board where "Zed" has typed his name after scoring score.</summary>
+	static changescore ZedScores(int score)
 	{
 		int[] totals = { 4000, 2790, 2200, 1670, 400 };
 		for (int i = 0; i < 5; i++)
@@ -25,6 +26,10 @@ public class ScoreAndCoinsTests : EngineTest
 			PlayerPrefs.SetInt("total" + (i + 1), totals[i]);
 			PlayerPrefs.SetString("score" + (i + 1), defaultNames[i]);
 		}
+		PlayerPrefs.SetInt("score", score);
+		changescore board = Board();
+		board.NAMEINPUT.GetComponent<Text>().text = "Zed";
+		return board;
 	}
 
 	static int[] Totals() { return Enumerable.Range(1, 5).Select(i => PlayerPrefs.GetInt("total" + i)).ToArray(); }
@@ -34,10 +39,7 @@ public class ScoreAndCoinsTests : EngineTest
 	[Fact]
 	public void NewScoreRisesToItsPlaceInTheFiveEntryTable()
 	{
-		SeedTable();
-		PlayerPrefs.SetInt("score", 2500);
-		changescore board = Board();
-		board.NAMEINPUT.GetComponent<Text>().text = "Zed";
+		changescore board = ZedScores(2500);
 		board.buttonsset.active = false;
 		Frames(1);
 		Assert.Equal("2500", board.score.GetComponent<Text>().text);
@@ -52,11 +54,7 @@ public class ScoreAndCoinsTests : EngineTest
 	[Fact]
 	public void ScoreBelowTheFifthEntryLeavesTheTableAsItIs()
 	{
-		SeedTable();
-		PlayerPrefs.SetInt("score", 300);
-		changescore board = Board();
-		board.NAMEINPUT.GetComponent<Text>().text = "Zed";
-		board.highscoreupdate();
+		ZedScores(300).highscoreupdate();
 		Assert.Equal(new[] { 4000, 2790, 2200, 1670, 400 }, Totals());
 		Assert.Equal(defaultNames, Names());
 	}
