@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
-using Boo.Lang.Runtime;
-using UnityScript;
 /// <summary>
 /// Both corners default to zero, so an unset Boundary covers no area.
 /// </summary>

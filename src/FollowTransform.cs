@@ -1,7 +1,4 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript;
-using UnityScript.Lang;
 using System;
 /// <summary>
 /// Copies the target's position every frame, and its facing only when faceForward is set.

@@ -1,7 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -101,7 +98,7 @@ public class TORTEZO_START_UP : UnityEngine.MonoBehaviour {
         if ((this.time_logo < ((int)(2580)))) {
             this.cursorlogo = string.Empty;
         }
-        ((UnityEngine.UI.Text)(this.textObject.GetComponent(typeof(UnityEngine.UI.Text)))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.templogo, this.cursorlogo);
+        ((UnityEngine.UI.Text)(this.textObject.GetComponent(typeof(UnityEngine.UI.Text)))).text = this.templogo + this.cursorlogo;
     }
     
     public virtual void Main() {

@@ -1,7 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -165,7 +162,7 @@ public class WAIT_5_THEN_LOAD_GAME_MENU : UnityEngine.MonoBehaviour {
         if ((this.time_logo > ((int)(2000)))) {
             UnityEngine.Application.LoadLevel("MainMenu");
         }
-        ((UnityEngine.UI.Text)(this.textObject.GetComponent(typeof(UnityEngine.UI.Text)))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.templogo, this.cursorlogo);
+        ((UnityEngine.UI.Text)(this.textObject.GetComponent(typeof(UnityEngine.UI.Text)))).text = this.templogo + this.cursorlogo;
     }
     
     public virtual void Main() {

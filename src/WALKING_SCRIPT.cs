@@ -1,7 +1,4 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript;
-using UnityScript.Lang;
 using System;
 /// <summary>
 /// Moves along its own x axis at 4 units per second and reverses when local z leaves -120..120.

@@ -1,7 +1,4 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript;
-using UnityScript.Lang;
 using System;
 /// <summary>
 /// Sways up to 38 plants about y using a timer that bounces between -2 and 2. Plants 13 to 18 swing

@@ -1,7 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -27,7 +24,7 @@ public class settings_setup_Script : UnityEngine.MonoBehaviour {
     }
     
     public virtual new void Update() {
-        ((UnityEngine.UI.Text)(this.textsettingsvolume.GetComponent(typeof(UnityEngine.UI.Text)))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.mySlider.value.ToString(), "%");
+        ((UnityEngine.UI.Text)(this.textsettingsvolume.GetComponent(typeof(UnityEngine.UI.Text)))).text = this.mySlider.value.ToString() + "%";
         // Assumes the slider runs from 0 to 100. For example, 50 shows "50%" and sets the volume
         // to 0.5. Any other slider range gives volumes outside 0..1.
         this.soundvolume.audio.volume = (this.mySlider.value / 100);

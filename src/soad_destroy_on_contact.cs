@@ -1,7 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using UnityEngine.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
