@@ -12,12 +12,12 @@ public class Start_train_motion : MonoBehaviour {
 	}
 	
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 		
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 		
 	}
 }

@@ -36,12 +36,12 @@ public class cameramotion : UnityEngine.MonoBehaviour {
         this.duration = 1f;
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         this.startPoint = this.transform.position;
         this.startTime = UnityEngine.Time.time;
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
         System.Boolean notzoomed = true;
         // Lerp clamps t to 0..1, so the camera rests at endPoint once duration has passed.
         this.transform.position = UnityEngine.Vector3.Lerp(this.startPoint, this.endPoint, ((UnityEngine.Time.time - this.startTime) / this.duration));

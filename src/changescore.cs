@@ -46,12 +46,12 @@ public class changescore : MonoBehaviour {
 		tempit = url + "?text=" + WWW.EscapeURL((string)textToDisplay) + "&lang=" + WWW.EscapeURL(language);
 		Application.OpenURL(tempit);
 	}
-	public new void Start () {
+	public void Start () {
 		((Text)(score.GetComponent(typeof(Text)))).text = PlayerPrefs.GetInt("score").ToString();
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 	
 	}
 

@@ -42,7 +42,7 @@ public class destroy_hit : MonoBehaviour {
 		return result;
 	}
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 		// The frame time is held and refreshed every fifth frame, the same pattern as the truck
 		// timer.
 		timetemp = Time.deltaTime;
@@ -55,7 +55,7 @@ public class destroy_hit : MonoBehaviour {
 	/// Any collider entering the trigger sets off the explosion; nothing here stops a second hit
 	/// from counting twice.
 	/// </summary>
-	public new void  OnTriggerEnter (Collider other) {
+	public void  OnTriggerEnter (Collider other) {
 		// The collider's string form, which starts with the object name, is kept so the later name
 		// check can read its first letter.
 		destroyedobject = other + "";
@@ -168,7 +168,7 @@ public class destroy_hit : MonoBehaviour {
 		PlayerPrefs.SetInt("player1_score",(int)temp_integer);
 	}
 	
-	public new void Update () {
+	public void Update () {
 		var flag =true;
 		// Setting this in the Inspector or from another script triggers selfdetroy once, then
 		// clears itself.

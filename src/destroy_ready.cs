@@ -5,7 +5,7 @@ public class destroy_ready : MonoBehaviour {
 	public destroy_ready(){
 	}
 	
-	public new void Start () {
+	public void Start () {
 		
 	}
 	
@@ -13,12 +13,12 @@ public class destroy_ready : MonoBehaviour {
 	/// <summary>
 	/// Any collider entering destroys this object, with no check on what it is.
 	/// </summary>
-	public new void  OnTriggerEnter (Collider other) {
+	public void  OnTriggerEnter (Collider other) {
 		Destroy(gameObject);
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 		
 	}
 }

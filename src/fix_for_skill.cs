@@ -9,11 +9,11 @@ public class fix_for_skill : MonoBehaviour {
 	public fix_for_skill(){
 	}
 	
-	public new void Start () {
+	public void Start () {
 		
 	}
 	
-	public new void Update () {
+	public void Update () {
 		// The slider is synced from "skill_level" once, on the first Update, so that a later Start
 		// cannot overwrite it.
 		if (flag == false){

@@ -15,7 +15,7 @@ public class game_start_code : UnityEngine.MonoBehaviour {
         this.gamecontrol = " ";
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
     }
     
     public virtual void endgame() {
@@ -28,7 +28,7 @@ public class game_start_code : UnityEngine.MonoBehaviour {
         UnityEngine.Application.LoadLevel("bike_l1");
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

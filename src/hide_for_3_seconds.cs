@@ -11,14 +11,14 @@ public class hide_for_3_seconds : MonoBehaviour {
 	{
 	}
 	
-	public new void Start () {
+	public void Start () {
 		textField = ((Text)GetComponent(typeof(Text)));
 		// The original text is saved and the label is blanked so that it can be shown later.
 		textField2 = this.textField.text;
  		this.textField.text = "";
 	}
 	
-	public new void Update () {
+	public void Update () {
 		// Once 3 seconds pass, the text is put back and the timer is pinned at 5, so the restore
 		// happens only once. A single frame longer than 2s can skip the window.
 		if (timetest <5 )

@@ -37,7 +37,7 @@ public class load_scores : MonoBehaviour {
 	}
 
 
-	public new void Start () {
+	public void Start () {
 
 		// A slot keeps its designed text unless its integer key is above zero, so zero or a
 		// missing key leaves the row untouched.
@@ -63,7 +63,7 @@ public class load_scores : MonoBehaviour {
 			((Text)score10.GetComponent(typeof(Text))).text=PlayerPrefs.GetString("score10_string");
 	}
 
-	public new void Update () {
+	public void Update () {
 	
 	}
 }

@@ -14,7 +14,7 @@ public class moving_truck : MonoBehaviour {
 	}
 
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 		// The frame time is sampled and then refreshed only every ninth frame, so timing follows a
 		// held step.
 		timetemp=Time.deltaTime;
@@ -22,7 +22,7 @@ public class moving_truck : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 		// The clock only advances while the detector object is being rendered.
 		if (jeepobject_Detect.renderer.enabled) {
 			timecount ++;

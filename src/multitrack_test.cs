@@ -13,13 +13,13 @@ public class multitrack_test : MonoBehaviour {
 
 
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 		main_tracks=GameObject.Find("Body");
 		side_tracks=GameObject.Find("Body");
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 	
 	}
 }

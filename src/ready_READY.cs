@@ -9,11 +9,11 @@ public class ready_READY : MonoBehaviour {
 		
 	}
 	
-	public new void Start () {
+	public void Start () {
 		
 	}
 	
-	public new void Update () {
+	public void Update () {
 		
 	}
 }

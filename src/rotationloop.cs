@@ -15,12 +15,12 @@ public class rotationloop : MonoBehaviour {
 
 
 
-	public new void Start () {
+	public void Start () {
 	
 	}
 	
 
-	public new void Update () {
+	public void Update () {
 		// A loop-track object spins forward constantly; any other object only unwinds while
 		// "inloop" is 1.
 		if (tsg_loop_track_rotate){

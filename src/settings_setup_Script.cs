@@ -20,10 +20,10 @@ public class settings_setup_Script : UnityEngine.MonoBehaviour {
     public settings_setup_Script() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
         ((UnityEngine.UI.Text)(this.textsettingsvolume.GetComponent(typeof(UnityEngine.UI.Text)))).text = this.mySlider.value.ToString() + "%";
         // Assumes the slider runs from 0 to 100. For example, 50 shows "50%" and sets the volume
         // to 0.5. Any other slider range gives volumes outside 0..1.

@@ -14,12 +14,12 @@ public class settings_skill_level : UnityEngine.MonoBehaviour {
     public settings_skill_level() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         // GetFloat returns 0 when "skill_level" was never stored, so the slider then starts at 0.
         this.skill_settings.value = UnityEngine.PlayerPrefs.GetFloat("skill_level");
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

@@ -14,13 +14,13 @@ public class settings_start : UnityEngine.MonoBehaviour {
     public settings_start() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         // An unsaved "game_volume" reads as 0. That leaves the slider at 0, and
         // settings_setup_Script then mutes the sound.
         this.mySlider.value = UnityEngine.PlayerPrefs.GetFloat("game_volume");
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

@@ -12,14 +12,14 @@ public class skybox_exposure : UnityEngine.MonoBehaviour {
     public skybox_exposure() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         System.Single exp = 900.0000000000000e-3F;
         // This writes to the skybox material itself, so every scene that uses the material sees
         // exposure 0.9.
         UnityEngine.RenderSettings.skybox.SetFloat("_Exposure", exp);
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

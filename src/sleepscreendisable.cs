@@ -12,12 +12,12 @@ public class sleepscreendisable : UnityEngine.MonoBehaviour {
     public sleepscreendisable() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         // The setting is global and stays in effect after the scene changes.
         UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

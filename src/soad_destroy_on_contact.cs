@@ -14,19 +14,19 @@ public class soad_destroy_on_contact : UnityEngine.MonoBehaviour {
     public soad_destroy_on_contact() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
     }
     
     /// <summary>
     /// Any collider that enters the trigger counts. There is no tag check.
     /// </summary>
-    public virtual new void OnTriggerEnter(UnityEngine.Collider other) {
+    public virtual void OnTriggerEnter(UnityEngine.Collider other) {
         // PlayClipAtPoint uses its own temporary source, so the sound outlives the Destroy below.
         UnityEngine.AudioSource.PlayClipAtPoint(this.explodeSound, this.transform.position);
         UnityEngine.Object.Destroy(this.gameObject);
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

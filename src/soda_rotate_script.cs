@@ -18,10 +18,10 @@ public class soda_rotate_script : UnityEngine.MonoBehaviour {
     public soda_rotate_script() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
         // Scaling by deltaTime keeps the speed independent of frame rate. For example, a y speed
         // of 90 gives a quarter turn each second.
         this.transform.Rotate(((UnityEngine.Time.deltaTime * this.xspeedrotatedegpersecond)), ((UnityEngine.Time.deltaTime * this.yspeedrotatedegpersecond)), ((UnityEngine.Time.deltaTime * this.zspeedrotatedegpersecond)));

@@ -13,11 +13,11 @@ public class soundplay : UnityEngine.MonoBehaviour {
     public soundplay() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         this.audio.Play();
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

@@ -22,14 +22,14 @@ public class spider_move_foward : UnityEngine.MonoBehaviour {
     public spider_move_foward() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         this.xlocatespider = this.transform.localPosition.x;
         // The int overload excludes its maximum, so the start offset is a whole number from 0 to
         // 39.
         this.locatei = UnityEngine.Random.Range(((int)(0)), ((int)(40)));
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
         // The spider moves only while mainobject's renderer is disabled.
         if (!this.mainobject.renderer.enabled) {
             this.locatei = (this.locatei + (UnityEngine.Time.deltaTime * this.speed));

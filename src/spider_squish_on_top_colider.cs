@@ -24,10 +24,10 @@ public class spider_squish_on_top_colider : UnityEngine.MonoBehaviour {
     public spider_squish_on_top_colider() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
     }
     
-    public virtual new void OnTriggerEnter(UnityEngine.Collider other) {
+    public virtual void OnTriggerEnter(UnityEngine.Collider other) {
         // The guard makes the sound play only once, even on repeated contacts.
         if ((this.isdoomed == ((float)(0)))) {
             this.isdoomed = ((int)(1));
@@ -35,7 +35,7 @@ public class spider_squish_on_top_colider : UnityEngine.MonoBehaviour {
         }
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
         // The timer stops growing at 2. Destruction at 1.5 comes first, so the cap is never
         // reached in practice.
         if (((this.isdoomed != ((float)(0))) 

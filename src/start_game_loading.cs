@@ -14,11 +14,11 @@ public class start_game_loading : UnityEngine.MonoBehaviour {
     public start_game_loading() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         ((UnityEngine.UI.Text)(this.loading_t_38_bold_yel.GetComponent(typeof(UnityEngine.UI.Text)))).text = "LOADING.. PLEASE WAIT......";
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

@@ -9,12 +9,12 @@ public class start_main_level : UnityEngine.MonoBehaviour {
     public start_main_level() {
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         // Resets "speedup" to 1 every time a scene containing this starts.
         UnityEngine.PlayerPrefs.SetInt("speedup", ((int)(1)));
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
     }
     
     public virtual void Main() {

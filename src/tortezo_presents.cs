@@ -39,16 +39,16 @@ public class tortezo_presents : UnityEngine.MonoBehaviour {
         this.time_logo_flag = ((int)(1));
     }
     
-    public virtual new void Start() {
+    public virtual void Start() {
         this.textObject = UnityEngine.GameObject.Find("Text");
         this.time_logo = ((int)(0));
         this.time_logo2 = ((int)(0));
     }
     
-    public virtual new void replaceString(object str) {
+    public virtual void replaceString(object str) {
     }
     
-    public virtual new void Update() {
+    public virtual void Update() {
         this.stringlogo = (this.stringlogo + 4);
         if ((this.stringlogo > ((int)(30)))) {
             this.stringlogo = ((int)(0));

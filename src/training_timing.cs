@@ -12,7 +12,7 @@ public class training_timing : MonoBehaviour {
 
 
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 		// Both cubes are hidden at start, so they have to be assigned before Start runs or it
 		// fails on a null reference.
 		controlcube.active=false;
@@ -20,7 +20,7 @@ public class training_timing : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 		
 	}
 }

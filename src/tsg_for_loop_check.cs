@@ -11,7 +11,7 @@ public class tsg_for_loop_check : MonoBehaviour {
 	}
 
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 		// Only objects flagged as tsg move the two carts; cartx moves only on x and cartz only on
 		// z.
 		if (is_tsg){
@@ -27,7 +27,7 @@ public class tsg_for_loop_check : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 		
 	}
 }
