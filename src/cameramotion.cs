@@ -28,11 +28,11 @@ public class cameramotion : UnityEngine.MonoBehaviour {
     private System.Single startTime;
     
     public cameramotion() {
-        this.zoom = ((int)(20));
-        this.normal = ((int)(60));
+        this.zoom = 20;
+        this.normal = 60;
         // smooth is the per-second rate of the FOV Lerp. At 60 fps, 5 moves about 8% of the
         // remaining gap each frame.
-        this.smooth = ((int)(((int)5)));
+        this.smooth = 5;
         this.duration = 1f;
     }
     
@@ -50,14 +50,14 @@ public class cameramotion : UnityEngine.MonoBehaviour {
             this.isZoomed = !this.isZoomed;
         }
         if ((this.isZoomed == notzoomed)) {
-            this.camera.fieldOfView = UnityEngine.Mathf.Lerp(this.camera.fieldOfView, ((float)(this.zoom)), (UnityEngine.Time.deltaTime * this.smooth));
+            this.camera.fieldOfView = UnityEngine.Mathf.Lerp(this.camera.fieldOfView, this.zoom, (UnityEngine.Time.deltaTime * this.smooth));
         }
         else {
-            this.camera.fieldOfView = UnityEngine.Mathf.Lerp(this.camera.fieldOfView, ((float)(this.normal)), (UnityEngine.Time.deltaTime * this.smooth));
+            this.camera.fieldOfView = UnityEngine.Mathf.Lerp(this.camera.fieldOfView, this.normal, (UnityEngine.Time.deltaTime * this.smooth));
         }
         // This runs after the branch on every frame and pulls the FOV toward the same target again,
         // adding time_in first.
-        this.camera.fieldOfView = UnityEngine.Mathf.Lerp((this.camera.fieldOfView + this.time_in), ((float)((this.isZoomed == notzoomed) ? this.zoom : this.normal)), (UnityEngine.Time.deltaTime * this.smooth));
+        this.camera.fieldOfView = UnityEngine.Mathf.Lerp((this.camera.fieldOfView + this.time_in), ((this.isZoomed == notzoomed) ? this.zoom : this.normal), (UnityEngine.Time.deltaTime * this.smooth));
     }
     
     public virtual void Main() {

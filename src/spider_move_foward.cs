@@ -26,14 +26,14 @@ public class spider_move_foward : UnityEngine.MonoBehaviour {
         this.xlocatespider = this.transform.localPosition.x;
         // The int overload excludes its maximum, so the start offset is a whole number from 0 to
         // 39.
-        this.locatei = UnityEngine.Random.Range(((int)(0)), ((int)(40)));
+        this.locatei = UnityEngine.Random.Range(0, 40);
     }
     
     public virtual void Update() {
         // The spider moves only while mainobject's renderer is disabled.
         if (!this.mainobject.renderer.enabled) {
             this.locatei = (this.locatei + (UnityEngine.Time.deltaTime * this.speed));
-            if ((this.dir == ((int)(0)))) {
+            if (this.dir == 0) {
                 // Together with the add above, dir 0 nets -deltaTime*speed. dir starts at 0, so
                 // the first movement is backwards.
                 this.locatei = (this.locatei - ((UnityEngine.Time.deltaTime * this.speed) * 2));
@@ -42,10 +42,10 @@ public class spider_move_foward : UnityEngine.MonoBehaviour {
             // The bounds are checked after moving, so locatei can overshoot 0 or 40 by up to one
             // frame's step.
             if (!((this.locatei <= 40))) {
-                this.dir = ((int)(0));
+                this.dir = 0;
             }
             if (!((this.locatei >= 0))) {
-                this.dir = ((int)(1));
+                this.dir = 1;
             }
         }
     }

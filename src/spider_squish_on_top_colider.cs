@@ -29,8 +29,8 @@ public class spider_squish_on_top_colider : UnityEngine.MonoBehaviour {
     
     public virtual void OnTriggerEnter(UnityEngine.Collider other) {
         // The guard makes the sound play only once, even on repeated contacts.
-        if ((this.isdoomed == ((float)(0)))) {
-            this.isdoomed = ((int)(1));
+        if (this.isdoomed == 0) {
+            this.isdoomed = 1;
             UnityEngine.AudioSource.PlayClipAtPoint(this.explodeSound, this.transform.position);
         }
     }
@@ -38,7 +38,7 @@ public class spider_squish_on_top_colider : UnityEngine.MonoBehaviour {
     public virtual void Update() {
         // The timer stops growing at 2. Destruction at 1.5 comes first, so the cap is never
         // reached in practice.
-        if (((this.isdoomed != ((float)(0))) 
+        if (((this.isdoomed != 0) 
                     && !((this.isdoomed >= 2)))) {
             this.isdoomed = (this.isdoomed + UnityEngine.Time.deltaTime);
         }

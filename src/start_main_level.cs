@@ -11,7 +11,7 @@ public class start_main_level : UnityEngine.MonoBehaviour {
     
     public virtual void Start() {
         // Resets "speedup" to 1 every time a scene containing this starts.
-        UnityEngine.PlayerPrefs.SetInt("speedup", ((int)(1)));
+        UnityEngine.PlayerPrefs.SetInt("speedup", 1);
     }
     
     public virtual void Update() {
