@@ -80,12 +80,9 @@ if(timer>10 && timer<15)
 	hnormal=hnormal+timertemp;
 	if(hnormal<10)
 	{
-	float _2400;
-	Vector3 tempp = transform.localPosition;
-	float  tempp_y;
-	tempp.y=tempp_y=(_2400=ynormal+hnormal*(2.5f));
-	Vector3 _2401;
-	transform.localPosition=_2401=tempp;
+	Vector3 pos = transform.localPosition;
+	pos.y=ynormal+hnormal*(2.5f);
+	transform.localPosition=pos;
 	}
 	
 	}
@@ -97,12 +94,9 @@ if(timer>15 && timer<20)
 	vnormal=vnormal+timertemp;
 	if(vnormal<20)
 	{
-	float _2402;
-	Vector3 tempp2401 = transform.localPosition;
-	float  tempp_z;
-	tempp2401.z=tempp_z=(_2402=znormal-vnormal*25);
-	Vector3 _2403;
-	transform.localPosition=_2403=tempp2401;
+	Vector3 pos = transform.localPosition;
+	pos.z=znormal-vnormal*25;
+	transform.localPosition=pos;
 	}
 	}
 	
@@ -115,12 +109,9 @@ if(timer>15 && timer<20)
 	
 	if(hnormal>0)
 	{
-	float _2404;
-	Vector3 tempp2402 = transform.localPosition;
-	float  tempp_y;
-	tempp2402.y=tempp_y=(_2404=ynormal+hnormal*(2.5f));
-	Vector3 _2405;
-	transform.localPosition=_2405=tempp2402;
+	Vector3 pos = transform.localPosition;
+	pos.y=ynormal+hnormal*(2.5f);
+	transform.localPosition=pos;
 	}
 	
 	if(hnormal<0)
@@ -142,12 +133,9 @@ if(timer>15 && timer<20)
 	hnormal=hnormal+timertemp;
 	if(hnormal<10)
 	{
-	float _2406;
-	Vector3 tempp2403 = transform.localPosition;
-	float  tempp_y;
-	tempp2403.y=tempp_y=(_2406=ynormal+hnormal*(2.5f));
-	Vector3 _2407;
-	transform.localPosition=_2407=tempp2403;
+	Vector3 pos = transform.localPosition;
+	pos.y=ynormal+hnormal*(2.5f);
+	transform.localPosition=pos;
 	}
 	}
 	
@@ -156,12 +144,9 @@ if(timer>15 && timer<20)
 		vnormal=vnormal-timertemp;
 		if(vnormal>0)
 		{
-		float _2408;
-		Vector3 tempp2404 = transform.localPosition;
-		float  tempp_z;
-		tempp2404.z=tempp_z=(_2408=znormal-vnormal*25);
-		Vector3 _2409;
-		transform.localPosition=_2409=tempp2404;
+		Vector3 pos = transform.localPosition;
+		pos.z=znormal-vnormal*25;
+		transform.localPosition=pos;
 		}
 	}
 	
@@ -179,12 +164,9 @@ if(timer>15 && timer<20)
 		
 		if(hnormal>0)
 		{
-		float _2410;
-		Vector3 tempp2405 = transform.localPosition;
-		float  tempp_y;
-		tempp2405.y=tempp_y=(_2410=ynormal+hnormal*(2.5f));
-		Vector3 _2411;
-		transform.localPosition=_2411=tempp2405;
+		Vector3 pos = transform.localPosition;
+		pos.y=ynormal+hnormal*(2.5f);
+		transform.localPosition=pos;
 		}
 		
 		if(hnormal<0)

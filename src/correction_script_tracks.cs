@@ -36,12 +36,9 @@ float tm=locationx;
 // is between -3 and 6.
 if(tm<6&&tm>-3)
 {
-float _2400;
-Vector3 tempp = cameraXpos.transform.position;
-float  tempp_x;
-tempp.x=tempp_x=(_2400=((cameraXpos.transform.position.x*.99f)+(((camera_position)-locationx/8)*.01f)));
-Vector3 _2401;
-cameraXpos.transform.position=_2401=tempp;
+Vector3 pos = cameraXpos.transform.position;
+pos.x=((cameraXpos.transform.position.x*.99f)+(((camera_position)-locationx/8)*.01f));
+cameraXpos.transform.position=pos;
 }
 }
 

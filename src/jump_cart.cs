@@ -58,13 +58,10 @@ if(flagjump==false&&flagnotset==true)
 	AudioSource.PlayClipAtPoint(landSound, transform.position);
 	}
 	
-float _2400;
-Vector3 tempp = transform.localPosition;
-float  tempp_y;
+Vector3 pos = transform.localPosition;
 // Each frame y moves 10% of the way toward start_position + jumpoffset.
-tempp.y=tempp_y=(_2400=((transform.localPosition.y*.9f)+((start_position+jumpoffset)*.1f)));
-Vector3 _2401;
-transform.localPosition=_2401=tempp;
+pos.y=((transform.localPosition.y*.9f)+((start_position+jumpoffset)*.1f));
+transform.localPosition=pos;
 
 }
 

@@ -41,8 +41,8 @@ public class moving_truck : MonoBehaviour {
 				// On the way out x runs from -6.7 at 5s to 35.3 at 12s, moving 6 units per second.
 				var templocation = -6.7f + (timetotal - 5) * 6;
 				var temppos=transform.position;
-				var tempx = temppos.x = templocation;
-				var temppos2=transform.position =temppos;
+				temppos.x = templocation;
+				transform.position = temppos;
 			}
 			// Between 12s and 15s the sound flag clears so the return pass plays its sound again.
 			if (timetotal > 12 & timetotal < 15){
@@ -58,8 +58,8 @@ public class moving_truck : MonoBehaviour {
 				// that value, and the cycle restarts after 34s.
 				if (temppos3 > -6.7f){
 					var pos=transform.position;
-					var tempz = pos.x = temppos3;
-					var pos2=transform.position = pos;
+					pos.x = temppos3;
+					transform.position = pos;
 				}
 			}
 			if (timetotal > 34)

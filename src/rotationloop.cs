@@ -35,20 +35,18 @@ public class rotationloop : MonoBehaviour {
 				// 180 give x 4.
 				float temp2=posofxatlanding*loop/360;
 				var pos=transform.localPosition;
-				var tempx = pos.x = temp2;
-				var temp3=transform.localPosition = pos; 
+				pos.x=temp2;
+				transform.localPosition=pos;
 				// The stop point is 365, not 360; past it, rotation x and position x snap back to
 				// fixed values and the flag clears.
 				if (loop >365){
 					PlayerPrefs.SetInt("inloop",0);
-					var xx=0;
-					var temp4=transform.localRotation;
-					var tempy = temp4.x = xx;
-					var temp5=transform.localRotation=temp4;
-					var temp6=posofxatlanding;
-					var temp7=transform.localPosition	;
-					var tempz = temp7.x = temp6;
-					var temp8=transform.localPosition  =temp7;					
+					var rot=transform.localRotation;
+					rot.x=0;
+					transform.localRotation=rot;
+					var landingPos=transform.localPosition;
+					landingPos.x=posofxatlanding;
+					transform.localPosition=landingPos;
 				}
 			}
 		}

@@ -26,23 +26,17 @@ loop_rotationx=parentformoveing.transform.rotation.x;
  
 public virtual  void Update () {
 
-int _2400;
-Vector3 tempp = transform.localPosition;
-float  tempp_z;
+Vector3 pos = transform.localPosition;
 // Local z is pinned to 0 every frame, so the cart stays on its parent's line.
-tempp.z=tempp_z=(_2400=0);
-Vector3 _2401;
-transform.localPosition=_2401=tempp;
+pos.z=0;
+transform.localPosition=pos;
 	
 	// The parent moves along -z at fwdSpeed units per second while not in a loop.
 	if(looptest==false && PlayerPrefs.GetInt("inloop")==0)
 	{
-	float _2402;
-	Vector3 tempp2401 = parentformoveing.transform.localPosition;
-	float  tempp_z2401;
-	tempp2401.z=tempp_z2401=(_2402=parentformoveing.transform.localPosition.z-Time.deltaTime*fwdSpeed);
-	Vector3 _2403;
-	parentformoveing.transform.localPosition=_2403=tempp2401;
+	Vector3 parentPos = parentformoveing.transform.localPosition;
+	parentPos.z=parentformoveing.transform.localPosition.z-Time.deltaTime*fwdSpeed;
+	parentformoveing.transform.localPosition=parentPos;
 
 	}
 	

@@ -163,12 +163,9 @@ if(timercount>1+temptime&&flag1==true)
 
 
 bonus_Pos++;
-int _2402;
-Vector3 tempp = bonus_5000.transform.localPosition;
-float  tempp_y;
-tempp.y=tempp_y=(_2402=3*bonus_Pos);
-Vector3 _2403;
-bonus_5000.transform.localPosition=_2403=tempp;
+Vector3 pos = bonus_5000.transform.localPosition;
+pos.y=3*bonus_Pos;
+bonus_5000.transform.localPosition=pos;
 
 
 //timer before seconds 

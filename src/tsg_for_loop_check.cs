@@ -15,14 +15,12 @@ public class tsg_for_loop_check : MonoBehaviour {
 		// Only objects flagged as tsg move the two carts; cartx moves only on x and cartz only on
 		// z.
 		if (is_tsg){
-			var temp1 = locatex;
-			var temp2 = cartx.transform.localPosition;
-			var tempx = temp2.x = temp1;
-			var temp3 =cartx.transform.localPosition	= temp2;
-			var temp4 = locatez;
-			var temp5 = cartz.transform.localPosition;
-			var tempz = temp5.z = temp4;
-			var temp6 = cartz.transform.localPosition=temp5;
+			var cartxPos = cartx.transform.localPosition;
+			cartxPos.x = locatex;
+			cartx.transform.localPosition = cartxPos;
+			var cartzPos = cartz.transform.localPosition;
+			cartzPos.z = locatez;
+			cartz.transform.localPosition = cartzPos;
 		}
 	}
 	
