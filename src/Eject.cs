@@ -24,7 +24,6 @@ status = param;
 /// and launches it only after SetStatus(true).
 /// </summary>
 public virtual IEnumerator OnTriggerStay ( Collider other  )   {
-bool test = true;
 //change color
 BurnLevel += Time.deltaTime / 12000;
 if (other.renderer) {
@@ -45,7 +44,7 @@ burnSmoke.emit = true;
 }
 
 } //if
-if (status == test) {
+if (status == true) {
 print("EJECT");
 if (other.attachedRigidbody) {
 other.attachedRigidbody.AddForce ( 0, EjectPower, 0 ) ;

@@ -18,12 +18,11 @@ public virtual void Start ()  {
 }
 
 public virtual void Update ()  {
-bool trun = true;
 // This is not scaled by Time.deltaTime, so the turn per second follows the frame rate.
 var control = Input.GetAxis("Horizontal")*10;
 transform.Rotate(0, control, 0);
 
-if (turntable == trun) transform.Rotate( Vector3.down * Time.deltaTime * turnSpeed );
+if (turntable == true) transform.Rotate( Vector3.down * Time.deltaTime * turnSpeed );
 
 if (target) {
 // Each axis has its own velocity field, and that field must keep its value between frames for

@@ -50,8 +50,7 @@ StartCoroutine(PowerUp ());
 /// grill first.
 /// </summary>
 public virtual IEnumerator PowerUp () {
-bool test = true;
-if (power == test) {
+if (power == true) {
     renderer.material.shader = shader1;
     grill.BroadcastMessage("SetStatus", true);
 yield return new WaitForSeconds (0.1f);
@@ -71,11 +70,10 @@ print("Power: ON");
 }
 }
     public virtual void Update ()   {
-bool test = true;
 // P1 counts seconds since the last toggle and drives every lerp below. At P1 = 1 the antenna
 // closes 10% of its remaining gap each frame.
 P1 += Time.deltaTime;
-if (power == test) {
+if (power == true) {
 
 // TIMER grows only while powered, so the auto-off below only happens after power on.
 TIMER += Time.deltaTime;

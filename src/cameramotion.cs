@@ -42,14 +42,13 @@ public class cameramotion : UnityEngine.MonoBehaviour {
     }
     
     public virtual void Update() {
-        System.Boolean notzoomed = true;
         // Lerp clamps t to 0..1, so the camera rests at endPoint once duration has passed.
         this.transform.position = UnityEngine.Vector3.Lerp(this.startPoint, this.endPoint, ((UnityEngine.Time.time - this.startTime) / this.duration));
         // Each press of the z key flips the zoom target between zoom and normal.
         if (UnityEngine.Input.GetKeyDown("z")) {
             this.isZoomed = !this.isZoomed;
         }
-        if ((this.isZoomed == notzoomed)) {
+        if (this.isZoomed == true) {
             this.camera.fieldOfView = UnityEngine.Mathf.Lerp(this.camera.fieldOfView, this.zoom, (UnityEngine.Time.deltaTime * this.smooth));
         }
         else {
@@ -57,7 +56,7 @@ public class cameramotion : UnityEngine.MonoBehaviour {
         }
         // This runs after the branch on every frame and pulls the FOV toward the same target again,
         // adding time_in first.
-        this.camera.fieldOfView = UnityEngine.Mathf.Lerp((this.camera.fieldOfView + this.time_in), ((this.isZoomed == notzoomed) ? this.zoom : this.normal), (UnityEngine.Time.deltaTime * this.smooth));
+        this.camera.fieldOfView = UnityEngine.Mathf.Lerp((this.camera.fieldOfView + this.time_in), ((this.isZoomed == true) ? this.zoom : this.normal), (UnityEngine.Time.deltaTime * this.smooth));
     }
     
     public virtual void Main() {

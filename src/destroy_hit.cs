@@ -169,7 +169,6 @@ public class destroy_hit : MonoBehaviour {
 	}
 	
 	public void Update () {
-		var flag =true;
 		// Setting this in the Inspector or from another script triggers selfdetroy once, then
 		// clears itself.
 		if (self_destruct){
@@ -185,7 +184,7 @@ public class destroy_hit : MonoBehaviour {
 		// After a hit, the flames and animations play in stages: at 1 to 2s the first flame hides
 		// and the animations play once; at 3 to 4s the object is destroyed. With a held step of 1s
 		// or more, both windows can be skipped.
-		if (triggered == flag) {
+		if (triggered == true) {
 			timert4 +=timetemp;
 			if (timert4 > 1 & timert4 <2){
 				fire_explode_2.renderer.enabled = false;

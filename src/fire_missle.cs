@@ -45,7 +45,6 @@ public class fire_missle : MonoBehaviour
     // Update is called once per frame
     void Update ()
     {
-        var test = true;
         var distancemultiplier = 1f;
         // Power text "0" to "5" sets the range multiplier: 0 or 1 gives 1, 2 gives 1.5, up to 5
         // giving 3. Any other text gives 1.
@@ -67,7 +66,7 @@ public class fire_missle : MonoBehaviour
         Vector3 position;
         // Firing is detected by the renderer becoming visible. The launch point is recorded once,
         // and missle_fired is never cleared here.
-        if ((renderer.enabled == test) && (missle_fired == false))
+        if ((renderer.enabled == true) && (missle_fired == false))
         {
             missle_fired = true;
             timert = 0f;
@@ -75,7 +74,7 @@ public class fire_missle : MonoBehaviour
             start_missle_pos_y = transform.localPosition.y;
             start_missle_pos_z = transform.localPosition.z;
         }
-        if (missle_fired == test)
+        if (missle_fired == true)
         {
             // While x is above -0.18, the missile climbs and the timer holds at 0, so the 2-second
             // homing window starts only after it passes that mark.
@@ -85,7 +84,7 @@ public class fire_missle : MonoBehaviour
                 timert = 0f;
             }
         }
-        if (missle_fired == test)
+        if (missle_fired == true)
         {
             // Homing runs only while x > -0.19 and timert < 2. Each axis moves at most
             // t*speedcenter toward the target, so it can overshoot by one step and oscillate.
@@ -136,7 +135,7 @@ public class fire_missle : MonoBehaviour
             }
             else
             {
-                if (missle_fired == test)
+                if (missle_fired == true)
                 {
                     // The collider grows at most every 0.2 s: scale = 2 + 2.5*timert, giving about
                     // 7 at 2 s.

@@ -51,13 +51,12 @@ public class rigid_body : MonoBehaviour {
 
     public virtual void Update()
     {
-        bool doonce = true;
         if (singleshot == false)
         {
             main_approach_target_value = main_approach_target.transform.localPosition.x;
             // flag starts true. It drops to false once main_approach_target passes
             // main_approach_target_approach on local x, and that starts the fall.
-            if (flag == doonce && main_approach_target.transform.localPosition.x > main_approach_target_approach)
+            if (flag == true && main_approach_target.transform.localPosition.x > main_approach_target_approach)
             {
                 flag = false;
             }
