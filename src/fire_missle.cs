@@ -92,44 +92,38 @@ public class fire_missle : MonoBehaviour
             {
                 if (transform.localPosition.y > target_to_center_to.transform.localPosition.y)
                 {
-                    var prod1 = transform.localPosition.y - (t*speedcenter);
                     position = transform.localPosition;
-                    position.y = prod1;
+                    position.y = transform.localPosition.y - (t*speedcenter);
                     transform.localPosition = position;
                 }
                 if (transform.localPosition.y < target_to_center_to.transform.localPosition.y)
                 {
-                    var prod2 = transform.localPosition.y + (t*speedcenter);
                     position = transform.localPosition;
-                    position.y = prod2;
+                    position.y = transform.localPosition.y + (t*speedcenter);
                     transform.localPosition = position;
                 }
                 if (transform.localPosition.x > target_to_center_to.transform.localPosition.x)
                 {
-                    var prod3 = transform.localPosition.x - (t*speedcenter);
                     position = transform.localPosition;
-                    position.x = prod3;
+                    position.x = transform.localPosition.x - (t*speedcenter);
                     transform.localPosition = position;
                 }
                 if (transform.localPosition.x < target_to_center_to.transform.localPosition.x)
                 {
-                    var prod4 = transform.localPosition.x + (t*speedcenter);
                     position = transform.localPosition;
-                    position.x = prod4;
+                    position.x = transform.localPosition.x + (t*speedcenter);
                     transform.localPosition = position;
                 }
                 if (transform.localPosition.z > target_to_center_to.transform.localPosition.z)
                 {
-                    var prod5 = transform.localPosition.z - (t*speedcenter);
                     position = transform.localPosition;
-                    position.z = prod5;
+                    position.z = transform.localPosition.z - (t*speedcenter);
                     transform.localPosition = position;
                 }
                 if (transform.localPosition.z < target_to_center_to.transform.localPosition.z)
                 {
-                    var prod6 = transform.localPosition.z + (t*speedcenter);
                     position = transform.localPosition;
-                    position.z = prod6;
+                    position.z = transform.localPosition.z + (t*speedcenter);
                     transform.localPosition = position;
                 }
             }
@@ -142,20 +136,17 @@ public class fire_missle : MonoBehaviour
                     if (timert > (timert2+.2f))
                     {
                         timert2 = timert;
-                        var prod45 = 2 + (timert*2.5f);
                         var scale = collider.transform.localScale;
-                        scale.x = prod45;
+                        scale.x = 2 + (timert*2.5f);
                         collider.transform.localScale = scale;
-                        var prod46 = 2 + (timert*2.5f);
                         scale = collider.transform.localScale;
-                        scale.z = prod46;
+                        scale.z = 2 + (timert*2.5f);
                         collider.transform.localScale = scale;
                     }
                     // Pins z back to the launch value each frame, before the gravity step moves it
                     // along local z.
-                    var prod7 = start_missle_pos_z;
                     position = transform.localPosition;
-                    position.z = prod7;
+                    position.z = start_missle_pos_z;
                     transform.localPosition = position;
                     transform.Translate(new Vector3(0,1,0) * t * speed* distancemultiplier*3);
 

@@ -125,226 +125,226 @@ public class plant_movement : UnityEngine.MonoBehaviour
         }
         if (this.plant2.renderer.enabled)
         {
-            var rot140 = this.plant2.transform.localRotation;
-            rot140.y = p;
-            this.plant2.transform.localRotation = rot140;
+            var rot = this.plant2.transform.localRotation;
+            rot.y = p;
+            this.plant2.transform.localRotation = rot;
         }
         if (this.plant3.renderer.enabled)
         {
-            var rot139 = this.plant3.transform.localRotation;
-            rot139.y = p;
-            this.plant3.transform.localRotation = rot139;
+            var rot = this.plant3.transform.localRotation;
+            rot.y = p;
+            this.plant3.transform.localRotation = rot;
         }
         if (this.plant4.renderer.enabled)
         {
-            var rot138 = this.plant4.transform.localRotation;
-            rot138.y = p;
-            this.plant4.transform.localRotation = rot138;
+            var rot = this.plant4.transform.localRotation;
+            rot.y = p;
+            this.plant4.transform.localRotation = rot;
         }
         if (this.plant5.renderer.enabled)
         {
-            var rot137 = this.plant5.transform.localRotation;
-            rot137.y = p;
-            this.plant5.transform.localRotation = rot137;
+            var rot = this.plant5.transform.localRotation;
+            rot.y = p;
+            this.plant5.transform.localRotation = rot;
         }
         if (this.plant6.renderer.enabled)
         {
-            var rot136 = this.plant6.transform.localRotation;
-            rot136.y = p;
-            this.plant6.transform.localRotation = rot136;
+            var rot = this.plant6.transform.localRotation;
+            rot.y = p;
+            this.plant6.transform.localRotation = rot;
         }
         if (this.plant7.renderer.enabled)
         {
-            var rot135 = this.plant7.transform.localRotation;
-            rot135.y = p;
-            this.plant7.transform.localRotation = rot135;
+            var rot = this.plant7.transform.localRotation;
+            rot.y = p;
+            this.plant7.transform.localRotation = rot;
         }
         if (this.plant8.renderer.enabled)
         {
-            var rot134 = this.plant8.transform.localRotation;
-            rot134.y = p;
-            this.plant8.transform.localRotation = rot134;
+            var rot = this.plant8.transform.localRotation;
+            rot.y = p;
+            this.plant8.transform.localRotation = rot;
         }
         if (this.plant9.renderer.enabled)
         {
-            var rot133 = this.plant9.transform.localRotation;
-            rot133.y = p;
-            this.plant9.transform.localRotation = rot133;
+            var rot = this.plant9.transform.localRotation;
+            rot.y = p;
+            this.plant9.transform.localRotation = rot;
         }
         if (this.plant10.renderer.enabled)
         {
-            var rot132 = this.plant10.transform.localRotation;
-            rot132.y = p;
-            this.plant10.transform.localRotation = rot132;
+            var rot = this.plant10.transform.localRotation;
+            rot.y = p;
+            this.plant10.transform.localRotation = rot;
         }
         if (this.plant11.renderer.enabled)
         {
-            var rot131 = this.plant11.transform.localRotation;
-            rot131.y = p;
-            this.plant11.transform.localRotation = rot131;
+            var rot = this.plant11.transform.localRotation;
+            rot.y = p;
+            this.plant11.transform.localRotation = rot;
         }
         if (this.plant12.renderer.enabled)
         {
-            var rot130 = this.plant12.transform.localRotation;
-            rot130.y = p;
-            this.plant12.transform.localRotation = rot130;
+            var rot = this.plant12.transform.localRotation;
+            rot.y = p;
+            this.plant12.transform.localRotation = rot;
         }
         if (this.plant13.renderer.enabled)
         {
             // Plants 13 to 18 take q instead of p, so they swing five times as far.
-            var rot129 = this.plant13.transform.localRotation;
-            rot129.y = q;
-            this.plant13.transform.localRotation = rot129;
+            var rot = this.plant13.transform.localRotation;
+            rot.y = q;
+            this.plant13.transform.localRotation = rot;
         }
         if (this.plant14.renderer.enabled)
         {
-            var rot128 = this.plant14.transform.localRotation;
-            rot128.y = q;
-            this.plant14.transform.localRotation = rot128;
+            var rot = this.plant14.transform.localRotation;
+            rot.y = q;
+            this.plant14.transform.localRotation = rot;
         }
         if (this.plant15.renderer.enabled)
         {
-            var rot127 = this.plant15.transform.localRotation;
-            rot127.y = q;
-            this.plant15.transform.localRotation = rot127;
+            var rot = this.plant15.transform.localRotation;
+            rot.y = q;
+            this.plant15.transform.localRotation = rot;
         }
         if (this.plant16.renderer.enabled)
         {
-            var rot126 = this.plant16.transform.localRotation;
-            rot126.y = q;
-            this.plant16.transform.localRotation = rot126;
+            var rot = this.plant16.transform.localRotation;
+            rot.y = q;
+            this.plant16.transform.localRotation = rot;
         }
         if (this.plant17.renderer.enabled)
         {
-            var rot125 = this.plant17.transform.localRotation;
-            rot125.y = q;
-            this.plant17.transform.localRotation = rot125;
+            var rot = this.plant17.transform.localRotation;
+            rot.y = q;
+            this.plant17.transform.localRotation = rot;
         }
         if (this.plant18.renderer.enabled)
         {
-            var rot124 = this.plant18.transform.localRotation;
-            rot124.y = q;
-            this.plant18.transform.localRotation = rot124;
+            var rot = this.plant18.transform.localRotation;
+            rot.y = q;
+            this.plant18.transform.localRotation = rot;
         }
         if (this.plant19.renderer.enabled)
         {
-            var rot123 = this.plant19.transform.localRotation;
-            rot123.y = p;
-            this.plant19.transform.localRotation = rot123;
+            var rot = this.plant19.transform.localRotation;
+            rot.y = p;
+            this.plant19.transform.localRotation = rot;
         }
         if (this.plant20.renderer.enabled)
         {
-            var rot122 = this.plant20.transform.localRotation;
-            rot122.y = p;
-            this.plant20.transform.localRotation = rot122;
+            var rot = this.plant20.transform.localRotation;
+            rot.y = p;
+            this.plant20.transform.localRotation = rot;
         }
         if (this.plant21.renderer.enabled)
         {
-            var rot121 = this.plant21.transform.localRotation;
-            rot121.y = p;
-            this.plant21.transform.localRotation = rot121;
+            var rot = this.plant21.transform.localRotation;
+            rot.y = p;
+            this.plant21.transform.localRotation = rot;
         }
         if (this.plant22.renderer.enabled)
         {
-            var rot120 = this.plant22.transform.localRotation;
-            rot120.y = p;
-            this.plant22.transform.localRotation = rot120;
+            var rot = this.plant22.transform.localRotation;
+            rot.y = p;
+            this.plant22.transform.localRotation = rot;
         }
         if (this.plant23.renderer.enabled)
         {
-            var rot119 = this.plant23.transform.localRotation;
-            rot119.y = p;
-            this.plant23.transform.localRotation = rot119;
+            var rot = this.plant23.transform.localRotation;
+            rot.y = p;
+            this.plant23.transform.localRotation = rot;
         }
         if (this.plant24.renderer.enabled)
         {
-            var rot118 = this.plant24.transform.localRotation;
-            rot118.y = p;
-            this.plant24.transform.localRotation = rot118;
+            var rot = this.plant24.transform.localRotation;
+            rot.y = p;
+            this.plant24.transform.localRotation = rot;
         }
         if (this.plant25.renderer.enabled)
         {
-            var rot117 = this.plant25.transform.localRotation;
-            rot117.y = p;
-            this.plant25.transform.localRotation = rot117;
+            var rot = this.plant25.transform.localRotation;
+            rot.y = p;
+            this.plant25.transform.localRotation = rot;
         }
         if (this.plant26.renderer.enabled)
         {
-            var rot116 = this.plant26.transform.localRotation;
-            rot116.y = p;
-            this.plant26.transform.localRotation = rot116;
+            var rot = this.plant26.transform.localRotation;
+            rot.y = p;
+            this.plant26.transform.localRotation = rot;
         }
         if (this.plant27.renderer.enabled)
         {
-            var rot115 = this.plant27.transform.localRotation;
-            rot115.y = p;
-            this.plant27.transform.localRotation = rot115;
+            var rot = this.plant27.transform.localRotation;
+            rot.y = p;
+            this.plant27.transform.localRotation = rot;
         }
         if (this.plant28.renderer.enabled)
         {
-            var rot114 = this.plant28.transform.localRotation;
-            rot114.y = p;
-            this.plant28.transform.localRotation = rot114;
+            var rot = this.plant28.transform.localRotation;
+            rot.y = p;
+            this.plant28.transform.localRotation = rot;
         }
         if (this.plant29.renderer.enabled)
         {
-            var rot113 = this.plant29.transform.localRotation;
-            rot113.y = p;
-            this.plant29.transform.localRotation = rot113;
+            var rot = this.plant29.transform.localRotation;
+            rot.y = p;
+            this.plant29.transform.localRotation = rot;
         }
         if (this.plant30.renderer.enabled)
         {
-            var rot112 = this.plant30.transform.localRotation;
-            rot112.y = p;
-            this.plant30.transform.localRotation = rot112;
+            var rot = this.plant30.transform.localRotation;
+            rot.y = p;
+            this.plant30.transform.localRotation = rot;
         }
         if (this.plant31.renderer.enabled)
         {
-            var rot111 = this.plant31.transform.localRotation;
-            rot111.y = p;
-            this.plant31.transform.localRotation = rot111;
+            var rot = this.plant31.transform.localRotation;
+            rot.y = p;
+            this.plant31.transform.localRotation = rot;
         }
         if (this.plant32.renderer.enabled)
         {
-            var rot110 = this.plant32.transform.localRotation;
-            rot110.y = p;
-            this.plant32.transform.localRotation = rot110;
+            var rot = this.plant32.transform.localRotation;
+            rot.y = p;
+            this.plant32.transform.localRotation = rot;
         }
         if (this.plant33.renderer.enabled)
         {
-            var rot109 = this.plant33.transform.localRotation;
-            rot109.y = p;
-            this.plant33.transform.localRotation = rot109;
+            var rot = this.plant33.transform.localRotation;
+            rot.y = p;
+            this.plant33.transform.localRotation = rot;
         }
         if (this.plant34.renderer.enabled)
         {
-            var rot108 = this.plant34.transform.localRotation;
-            rot108.y = p;
-            this.plant34.transform.localRotation = rot108;
+            var rot = this.plant34.transform.localRotation;
+            rot.y = p;
+            this.plant34.transform.localRotation = rot;
         }
         if (this.plant35.renderer.enabled)
         {
-            var rot107 = this.plant35.transform.localRotation;
-            rot107.y = p;
-            this.plant35.transform.localRotation = rot107;
+            var rot = this.plant35.transform.localRotation;
+            rot.y = p;
+            this.plant35.transform.localRotation = rot;
         }
         if (this.plant36.renderer.enabled)
         {
-            var rot106 = this.plant36.transform.localRotation;
-            rot106.y = p;
-            this.plant36.transform.localRotation = rot106;
+            var rot = this.plant36.transform.localRotation;
+            rot.y = p;
+            this.plant36.transform.localRotation = rot;
         }
         if (this.plant37.renderer.enabled)
         {
-            var rot105 = this.plant37.transform.localRotation;
-            rot105.y = p;
-            this.plant37.transform.localRotation = rot105;
+            var rot = this.plant37.transform.localRotation;
+            rot.y = p;
+            this.plant37.transform.localRotation = rot;
         }
         if (this.plant38.renderer.enabled)
         {
-            var rot104 = this.plant38.transform.localRotation;
-            rot104.y = p;
-            this.plant38.transform.localRotation = rot104;
+            var rot = this.plant38.transform.localRotation;
+            rot.y = p;
+            this.plant38.transform.localRotation = rot;
         }
     }
     public virtual void Main()

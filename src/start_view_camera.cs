@@ -25,21 +25,18 @@ public class start_view_camera : MonoBehaviour
     /// </summary>
     public void Start()
     {
-        float spz = ThisZrotateStart;
-        Quaternion prm = missle_lanucher.transform.rotation;
+        Quaternion rot = missle_lanucher.transform.rotation;
         // Writes the quaternion's z component directly, not an angle, and Unity normalises it on
         // assignment.
-        prm.z = spz;
-        missle_lanucher.transform.rotation = prm;
+        rot.z = ThisZrotateStart;
+        missle_lanucher.transform.rotation = rot;
         
-        float spe = ThisYposStart;
-        Vector3 prq = missle_lanucher.transform.position;
-        prq.y = spe;
-        missle_lanucher.transform.position = prq;
+        Vector3 pos = missle_lanucher.transform.position;
+        pos.y = ThisYposStart;
+        missle_lanucher.transform.position = pos;
         
-        float rtp = CameraStartx;
         Vector3 tr_pos = This_camera.transform.localPosition;
-        tr_pos.x = rtp;
+        tr_pos.x = CameraStartx;
         This_camera.transform.localPosition = tr_pos;
         
     }
@@ -51,15 +48,13 @@ public class start_view_camera : MonoBehaviour
             count++;
             // Each frame closes 2% of the gap to the target height; from 600 to 1.08, about 130
             // frames leave roughly 43 units.
-            float tx = (missle_lanucher.transform.position.y*0.98f)+(ThisYposFin*0.02f);
             Vector3 pos2 = missle_lanucher.transform.position;
-            pos2.y = tx;
+            pos2.y = (missle_lanucher.transform.position.y*0.98f)+(ThisYposFin*0.02f);
             missle_lanucher.transform.position = pos2;
             
             
-            float txx = (missle_lanucher.transform.rotation.z*0.99f)+(ThisZrotateFin*0.01f);
             Quaternion rot = missle_lanucher.transform.rotation;
-            rot.z = txx;
+            rot.z = (missle_lanucher.transform.rotation.z*0.99f)+(ThisZrotateFin*0.01f);
             missle_lanucher.transform.rotation = rot;
             
             // From frame 301 the launcher is snapped to its final height and rotation so it ends
@@ -75,9 +70,8 @@ public class start_view_camera : MonoBehaviour
                 missle_lanucher.transform.rotation = rotreset;
                 
                 // The camera eases 20% per frame toward CameraFinx over the last frames.
-                float tttt = (This_camera.transform.localPosition.x*0.8f)+(CameraFinx*0.2f);
                 Vector3 pos3 = This_camera.transform.localPosition;
-                pos3.x = tttt;
+                pos3.x = (This_camera.transform.localPosition.x*0.8f)+(CameraFinx*0.2f);
                 This_camera.transform.localPosition = pos3;
             }
             if(count > 348)

@@ -72,13 +72,11 @@ public class test_multi_touch_input : MonoBehaviour
                 yypos2 = (int)myTouches[1].position.y;
 			    // Touches 1 and 2 move their cubes right away, and again below through the change
 			    // check.
-			    var prod2000 = myTouches[1].position.x - 240;
 			    position = cubex1.transform.localPosition;
-			    position.x = prod2000;
+			    position.x = myTouches[1].position.x - 240;
 			    cubex1.transform.localPosition = position;
-			    var prod2001 = myTouches[1].position.y - 160;
 			    position = cubey1.transform.localPosition;
-			    position.y = prod2001;
+			    position.y = myTouches[1].position.y - 160;
 			    cubey1.transform.localPosition = position;
 	            t2 = 1;
 	        }
@@ -86,13 +84,11 @@ public class test_multi_touch_input : MonoBehaviour
 	        {   
                 xxpos3 = (int)myTouches[2].position.x;
                 yypos3 = (int)myTouches[2].position.y;
-			    var prod2002 = myTouches[2].position.x - 240;
 			    position = cubex2.transform.localPosition;
-			    position.x = prod2002;
+			    position.x = myTouches[2].position.x - 240;
 			    cubex2.transform.localPosition = position;
-			    var prod2003 = myTouches[2].position.y - 160;
 			    position = cubey2.transform.localPosition;
-			    position.y = prod2003;
+			    position.y = myTouches[2].position.y - 160;
 			    cubey2.transform.localPosition = position;
 	            t3 = 1;
 	        }
@@ -117,13 +113,11 @@ public class test_multi_touch_input : MonoBehaviour
         {
 		    textObjectx.GetComponent<Text>().text = xxpos1.ToString();
 		    textObjecty.GetComponent<Text>().text = yypos1.ToString();
-			var prod20 = xxpos1 - 240;
 			position = cubex.transform.localPosition;
-			position.x = prod20;
+			position.x = xxpos1 - 240;
 			cubex.transform.localPosition = position;
-			var prod21 = yypos1 - 160;
 			position = cubey.transform.localPosition;
-			position.y = prod21;
+			position.y = yypos1 - 160;
 			cubey.transform.localPosition = position;
 			ttpos1 = xxpos1 + yypos1;
         }
@@ -131,13 +125,11 @@ public class test_multi_touch_input : MonoBehaviour
         {
 		    textObjectx2.GetComponent<Text>().text = xxpos2.ToString();
 		    textObjecty2.GetComponent<Text>().text = yypos2.ToString();
-			var prod22 = xxpos2 - 240;
 			position = cubex1.transform.localPosition;
-			position.x = prod22;
+			position.x = xxpos2 - 240;
 			cubex1.transform.localPosition = position;
-			var prod23 = yypos2 - 160;
 			position = cubey1.transform.localPosition;
-			position.y = prod23;
+			position.y = yypos2 - 160;
 			cubey1.transform.localPosition = position;
             ttpos2 = xxpos2 + yypos2;
         }
@@ -145,13 +137,11 @@ public class test_multi_touch_input : MonoBehaviour
         {
 		    textObjectx3.GetComponent<Text>().text = xxpos3.ToString();
 		    textObjecty3.GetComponent<Text>().text = yypos3.ToString();
-			var prod24 = xxpos3 - 240;
 			position = cubex2.transform.localPosition;
-			position.x = prod24;
+			position.x = xxpos3 - 240;
 			cubex2.transform.localPosition = position;
-			var prod25 = yypos3 - 160;
 			position = cubey2.transform.localPosition;
-			position.y = prod25;
+			position.y = yypos3 - 160;
 			cubey2.transform.localPosition = position;
             ttpos3 = xxpos3 + yypos3;
         }
