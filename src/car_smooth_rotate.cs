@@ -12,8 +12,6 @@ public class car_smooth_rotate : MonoBehaviour
     public float tempup;
 	
 	public Transform target;
-    object posDifference;
-    object rotation;
     
     void Start()
     {

@@ -11,8 +11,6 @@ public class cardirection : MonoBehaviour
 	public float temp;
 	public float tempup;
 	public Transform target;
-	private object posDifference;
-	private object rotation;
 	
 	public cardirection()
 	{

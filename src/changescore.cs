@@ -119,43 +119,42 @@ public class changescore : MonoBehaviour {
 			temp5 = PlayerPrefs.GetInt("total5");
 			score5 = PlayerPrefs.GetString("score5");
 		}
-		object orgvalue = null;
-		object orgname=null;
+		int orgvalue;
+		string orgname;
 		// Each step compares the pair just below, so the order from entry four up to entry one is
 		// what lets the new score rise more than one place.
 		if (temp4 < temp5){
 			orgvalue = temp4;
 			temp4 = temp5;
-			temp5  =  System.Convert.ToInt32( orgvalue);
+			temp5  =  orgvalue;
 			orgname = score4;
 			score4 = score5;
-			// Appending "" turns the held object back into a string.
-			score5= orgname+"";
+			score5= orgname;
 
 		}
 		if (temp3 < temp4){
 			orgvalue = temp3;
 			temp3 = temp4;
-			temp4  =  System.Convert.ToInt32( orgvalue);
+			temp4  =  orgvalue;
 			orgname = score3;
 			score3 = score4;
-			score4 =  orgname + "";
+			score4 =  orgname;
 		}
 		if(temp2 < temp3){
 			orgvalue = temp2;
 			temp2 = temp3;
-			temp3  =  System.Convert.ToInt32( orgvalue);
+			temp3  =  orgvalue;
 			orgname = score2;
 			score2 = score3;
-			score3 =orgname + "";
+			score3 =orgname;
 		}
 		if(temp1 < temp2){
 			orgvalue = temp1;
 			temp1 = temp2;
-			temp2  =  System.Convert.ToInt32( orgvalue);
+			temp2  =  orgvalue;
 			orgname = score1;
 			score1 = score2;
-			score2 =  orgname + "";
+			score2 =  orgname;
 		}
 		PlayerPrefs.SetInt("total1",temp1);
 		PlayerPrefs.SetInt("total2",temp2);

@@ -104,11 +104,10 @@ public class destroy_hit : MonoBehaviour {
 			((Text)count_enemies.GetComponent(typeof(Text))).text = "0";
 		// add scores //
 		var tempdestroyscore=((Text)add_to_this_game_points.GetComponent(typeof(Text))).text;
-		int temp_integer;
-		temp_integer= IntParseFast(tempdestroyscore);
+		int temp_integer= IntParseFast(tempdestroyscore);
 		temp_integer +=points_destroy_this_object;
 		((Text)add_to_this_game_points.GetComponent(typeof(Text))).text = temp_integer+"";
-		PlayerPrefs.SetInt("player1_score",(int)temp_integer);
+		PlayerPrefs.SetInt("player1_score",temp_integer);
 		/////// ok now destroy the things we hit but maintain the back tail coin/////////
 		if (!(destroyedobject.Substring(0,1) == "C"))
 		Destroy(other.gameObject);
@@ -161,11 +160,10 @@ public class destroy_hit : MonoBehaviour {
 			((Text)count_enemies.GetComponent(typeof(Text))).text = "0";
 		// add scores //
 		var tempdestroyscore=((Text)add_to_this_game_points.GetComponent(typeof(Text))).text;
-		int temp_integer;
-		temp_integer= IntParseFast(tempdestroyscore);
+		int temp_integer= IntParseFast(tempdestroyscore);
 		temp_integer +=points_destroy_this_object;
 		((Text)add_to_this_game_points.GetComponent(typeof(Text))).text = temp_integer+"";
-		PlayerPrefs.SetInt("player1_score",(int)temp_integer);
+		PlayerPrefs.SetInt("player1_score",temp_integer);
 	}
 	
 	public void Update () {

@@ -18,7 +18,7 @@ public class fix_for_skill : MonoBehaviour {
 		// cannot overwrite it.
 		if (flag == false){
 			flag = true;
-		mySlider.value = (float)PlayerPrefs.GetInt("skill_level");
+		mySlider.value = PlayerPrefs.GetInt("skill_level");
 		}
 	}
 }

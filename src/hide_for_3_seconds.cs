@@ -6,7 +6,7 @@ using UnityEngine.UI; // you have to accept unity 4.6  install before using this
 public class hide_for_3_seconds : MonoBehaviour {
 	private float timetest;
 	private Text textField;
-	object textField2;
+	private string savedText;
 	public hide_for_3_seconds()
 	{
 	}
@@ -14,7 +14,7 @@ public class hide_for_3_seconds : MonoBehaviour {
 	public void Start () {
 		textField = ((Text)GetComponent(typeof(Text)));
 		// The original text is saved and the label is blanked so that it can be shown later.
-		textField2 = this.textField.text;
+		savedText = this.textField.text;
  		this.textField.text = "";
 	}
 	
@@ -26,7 +26,7 @@ public class hide_for_3_seconds : MonoBehaviour {
 			timetest +=Time.deltaTime;
 			if ( timetest > 3 && timetest < 5)
 			{
-				textField.text = textField2+"";
+				textField.text = savedText;
 				timetest = 5;
 			}
 		}

@@ -35,7 +35,7 @@ public class laucher_level : MonoBehaviour
 	if(timecount>4)
 	{
 	timecount=0;
-	timetemp = Time.deltaTime;;
+	timetemp = Time.deltaTime;
 	}
 	
 	// Time accumulates across the frames that skip aiming and is spent and cleared when tasklevel

@@ -54,7 +54,6 @@ public class level_time_limit : MonoBehaviour
 		endfire.renderer.enabled =false;
 		endfire1.renderer.enabled =false;
 		endfire2.renderer.enabled =false;
-		return;
 	}
 
 

@@ -18,8 +18,7 @@ public class scoreupdate : MonoBehaviour
 		else
 		{
 			count = 0;
-			string temp0 = "";
-			temp0 = PlayerPrefs.GetInt("score").ToString();
+			string temp0 = PlayerPrefs.GetInt("score").ToString();
 			// Left-pads to 12 digits, so 345 becomes "000000000345". Longer values stay unchanged.
 			while (temp0.Length < 12)
 			{

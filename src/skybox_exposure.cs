@@ -13,10 +13,9 @@ public class skybox_exposure : UnityEngine.MonoBehaviour {
     }
     
     public virtual void Start() {
-        System.Single exp = 900.0000000000000e-3F;
         // This writes to the skybox material itself, so every scene that uses the material sees
         // exposure 0.9.
-        UnityEngine.RenderSettings.skybox.SetFloat("_Exposure", exp);
+        UnityEngine.RenderSettings.skybox.SetFloat("_Exposure", 0.9f);
     }
     
     public virtual void Update() {

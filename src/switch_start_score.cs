@@ -72,16 +72,16 @@ public class switch_start_score : MonoBehaviour {
 		PlayerPrefs.SetInt("intscore9",8400);
 		PlayerPrefs.SetInt("intscore10",2400);
 		//set the names
-		PlayerPrefs.SetString("stringscore1",""+"Tom Baxley");
-		PlayerPrefs.SetString("stringscore2",""+"Rena Quill");
-		PlayerPrefs.SetString("stringscore3",""+"Otto Fenwick");
-		PlayerPrefs.SetString("stringscore4",""+"Dana Thorne");
-		PlayerPrefs.SetString("stringscore5",""+"Milo Grange");
-		PlayerPrefs.SetString("stringscore6",""+"Iris Pellow");
-		PlayerPrefs.SetString("stringscore7",""+"Hugo Marsh");
-		PlayerPrefs.SetString("stringscore8",""+"Nora Blyth");
-		PlayerPrefs.SetString("stringscore9",""+"Felix Crane");
-		PlayerPrefs.SetString("stringscore10",""+"Lena Voss");
+		PlayerPrefs.SetString("stringscore1","Tom Baxley");
+		PlayerPrefs.SetString("stringscore2","Rena Quill");
+		PlayerPrefs.SetString("stringscore3","Otto Fenwick");
+		PlayerPrefs.SetString("stringscore4","Dana Thorne");
+		PlayerPrefs.SetString("stringscore5","Milo Grange");
+		PlayerPrefs.SetString("stringscore6","Iris Pellow");
+		PlayerPrefs.SetString("stringscore7","Hugo Marsh");
+		PlayerPrefs.SetString("stringscore8","Nora Blyth");
+		PlayerPrefs.SetString("stringscore9","Felix Crane");
+		PlayerPrefs.SetString("stringscore10","Lena Voss");
 		//and then save them
 		PlayerPrefs.Save();
 		}

@@ -25,10 +25,6 @@ public class tilt_car_3d_direction : MonoBehaviour {
 	
 	public float movement = 0f;
 	
-	private object posDifference;
-	
-	private object rotation;
-	
 	public float center;
 
 	public virtual void Start () {
