@@ -40,9 +40,8 @@ public class WALKING_SCRIPT : UnityEngine.MonoBehaviour
         else
         {
             this.TEMPDIR = false;
-            var temprotation = 180;
             var rot1 = this.childmotion.transform.localRotation.eulerAngles;
-            rot1.y = temprotation;
+            rot1.y = 180;
             this.childmotion.transform.localRotation = UnityEngine.Quaternion.Euler(rot1);
         }
         if (this.transform.localPosition.z >= -120)

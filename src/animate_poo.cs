@@ -19,9 +19,8 @@ public class animate_poo : MonoBehaviour
 	{
 	  Anim.Play("idle2");
       // The object waits off to the side at z -7 until pooshowtime.
-      var x = -7.0f;
       Vector3 pos = transform.localPosition;
-      pos.z = x;
+      pos.z = -7.0f;
       transform.localPosition = pos;
 	}
 	
@@ -36,9 +35,8 @@ public class animate_poo : MonoBehaviour
 		{
 			if (!flagPoo)
 			{
-              var x = 7f;
               Vector3 pos = transform.localPosition;
-              pos.z = x;
+              pos.z = 7f;
               transform.localPosition = pos;
 			  flagPoo = true;
 		    }
@@ -46,9 +44,8 @@ public class animate_poo : MonoBehaviour
 		   if (tt > 0) 
 		   {
             tt = tt - Time.deltaTime;
-            var temp = -tt;
             Vector3 pos2 = transform.localPosition;
-            pos2.x = temp;
+            pos2.x = -tt;
             transform.localPosition = pos2;
 		   }
 		 
@@ -56,9 +53,8 @@ public class animate_poo : MonoBehaviour
 		   {
             tt2 = tt2 - Time.deltaTime*speedz;
             if (tt2 < 0.4f) tt2 = 0.4f;
-            var temp = tt2;
             Vector3 pos2 = transform.localPosition;
-            pos2.z = temp;
+            pos2.z = tt2;
             transform.localPosition = pos2;
 		   }
 		   

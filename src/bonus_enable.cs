@@ -13,9 +13,8 @@ public class bonus_enable : MonoBehaviour
 	{
 	   target = GameObject.Find ("Bonus1/target");
 	   speedup = GameObject.Find ("Bonus1/speedup");
-	   var x = -0.71f;
 	   Vector3 pos = Anim_target.transform.localPosition;
-	   pos.z = x;
+	   pos.z = -0.71f;
 	   Anim_target.transform.localPosition = pos;
 	   // The per-run bonus flags are cleared every time this scene starts.
 	   PlayerPrefs.SetInt("is_speed_bonus",0);

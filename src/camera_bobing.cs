@@ -12,8 +12,7 @@ public class camera_bobing : MonoBehaviour {
 		camerax = GameObject.Find("Camera");
 		dashboard = GameObject.Find("Dashboard");
 		Quaternion pos1 = camerax.transform.rotation;
-		var x = 0.115f;
-		pos1.x = x;
+		pos1.x = 0.115f;
 		camerax.transform.rotation = pos1;
 	}
 	
@@ -23,8 +22,7 @@ public class camera_bobing : MonoBehaviour {
     if (!dashboard.active)
 	{
 		Quaternion pos1 = camerax.transform.rotation;
-		var x = 0.115f;
-		pos1.x = x;
+		pos1.x = 0.115f;
 		camerax.transform.rotation = pos1;
 	}
 	  
@@ -36,9 +34,8 @@ public class camera_bobing : MonoBehaviour {
 	  if (!timerflag) timertest = timertest - Time.deltaTime;
 	  if (timertest < -5) timerflag = true;
       
-      var temp = 0.115f + (timertest / 150.0f);	  
 	  Quaternion pos = camerax.transform.rotation;
-	  pos.x = temp;
+	  pos.x = 0.115f + (timertest / 150.0f);
 	  camerax.transform.rotation = pos;
 	}
 }

@@ -38,13 +38,11 @@ public class joypad_buttons_pressed : MonoBehaviour
         Screen.SetResolution(480, 320, true);
         // Start offsets y by 240, but Update offsets it by 160, so the Y marker can jump on the
         // first frame.
-        var startx = xpos - 240;
         var positionx = troubleshootingX.transform.localPosition;
-        positionx.x = startx;
+        positionx.x = xpos - 240;
         troubleshootingX.transform.localPosition = positionx;
-        var starty = ypos - 240;
         var positiony = troubleshootingY.transform.localPosition;
-        positiony.y = starty;
+        positiony.y = ypos - 240;
         troubleshootingY.transform.localPosition = positiony;
     }
 

@@ -63,13 +63,9 @@ public class level_time_limit : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float temp;
 		Vector3 temp2;
-		float temp3;
 		Vector3 temp4;
-		float temp5;
 		Vector3 temp6;
-		float temp7;
 		Vector3 temp8;
 		int intermediate_Counter;
 		if(timerttt >= 147){
@@ -184,14 +180,12 @@ public class level_time_limit : MonoBehaviour
 		if(timerttt > 22 && timerttt < 60){
 			// Each frame the text moves 2% of the remaining distance toward message_follow, so it
 			// closes in gradually and never quite arrives.
-			temp=message_text.transform.localPosition.x * .98f + message_follow.transform.localPosition.x * .02f;
 			temp2=message_text.transform.localPosition;
-			temp2.x=temp;
+			temp2.x=message_text.transform.localPosition.x * .98f + message_follow.transform.localPosition.x * .02f;
 			message_text.transform.localPosition=temp2;
 			// Perform Follow
-			temp3=message_text.transform.localPosition.y * .98f + message_follow.transform.localPosition.y * .02f;
 			temp4=message_text.transform.localPosition;
-			temp4.y=temp3;
+			temp4.y=message_text.transform.localPosition.y * .98f + message_follow.transform.localPosition.y * .02f;
 			message_text.transform.localPosition=temp4;
 		}
 		
@@ -227,13 +221,11 @@ public class level_time_limit : MonoBehaviour
 			enemymissle.transform.Rotate(new Vector3(0,1,0), Time.deltaTime * 40);  // Rotation
 			// The missile starts at (22, 11) at 136 and slides linearly to (0, 0) at 147, moving
 			// twice as fast in x as in y.
-			temp5=(147-timerttt)*2;
 			temp6=enemymissle.transform.localPosition;
-			temp6.x=temp5;
+			temp6.x=(147-timerttt)*2;
 			enemymissle.transform.localPosition=temp6;
-			temp7=(147-timerttt);
 			temp8=enemymissle.transform.localPosition;
-			temp8.y=temp7;
+			temp8.y=(147-timerttt);
 			enemymissle.transform.localPosition=temp8;
 		}
 	}

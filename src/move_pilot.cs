@@ -142,9 +142,8 @@ public class move_pilot : MonoBehaviour
 			// reached in 25 frames, so the rate depends on frame rate.
 			if (this.gameObject.transform.localRotation.z < temprotate.z + 0.15f)
 			{
-				float tempz0 = this.gameObject.transform.localRotation.z + 0.006f;
 				Quaternion temprot0 = this.gameObject.transform.localRotation;
-				temprot0.z = tempz0;
+				temprot0.z = this.gameObject.transform.localRotation.z + 0.006f;
 				this.gameObject.transform.localRotation = temprot0;
 			}
 		}
@@ -156,9 +155,8 @@ public class move_pilot : MonoBehaviour
 			Anim.Play("plane_right");
 			if (this.gameObject.transform.localRotation.z > temprotate.z - 0.15f)
 			{
-				float tempz = this.gameObject.transform.localRotation.z - 0.006f;
 				Quaternion temprot = this.gameObject.transform.localRotation;
-				temprot.z = tempz;
+				temprot.z = this.gameObject.transform.localRotation.z - 0.006f;
 				this.gameObject.transform.localRotation = temprot;
 			}
 		}
@@ -182,9 +180,8 @@ public class move_pilot : MonoBehaviour
 			Anim.Play("plane_normal");
 			if (this.gameObject.transform.localRotation.z != temprotate.z)
 			{
-				float tempz1 = this.gameObject.transform.localRotation.z + ((temprotate.z - this.gameObject.transform.localRotation.z) / 20);
 				Quaternion temprot1 = this.gameObject.transform.localRotation;
-				temprot1.z = tempz1;
+				temprot1.z = this.gameObject.transform.localRotation.z + ((temprotate.z - this.gameObject.transform.localRotation.z) / 20);
 				this.gameObject.transform.localRotation = temprot1;
 			}
 		}

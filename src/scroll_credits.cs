@@ -24,14 +24,12 @@ public class scroll_credits : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float temp;
 		Vector3 temp2;
 		// Scroll off of screen
 		if(scrollx < 6575){
 			scrollx += Time.deltaTime * speed;
-			temp=scrollx;
 			temp2=transform.localPosition;
-			temp2.y=temp;
+			temp2.y=scrollx;
 			transform.localPosition=temp2;
 		}
 	}

@@ -31,9 +31,8 @@ public class wheelpassanger : MonoBehaviour
 			transform.Rotate(Vector3.up, turnSpeed * Time.deltaTime);
 			temp = centerpos - 45;
 		}
-		float tempy = temp;
 		Vector3 tempangles = transform.eulerAngles;
-		tempangles.y = tempy;
+		tempangles.y = temp;
 		// This assignment replaces any yaw from the Rotate calls above, so those calls leave no
 		// lasting effect.
 		transform.eulerAngles = tempangles;
