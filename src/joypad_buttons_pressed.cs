@@ -54,14 +54,14 @@ public class joypad_buttons_pressed : MonoBehaviour
     public void Setupjoypad () 
     {
         //wiggle buttons
-        var m = 0;
-        var n = 0;
+        var dx = 0;
+        var dy = 0;
         Vector3 scale;
-        m = xpos -132;
-        n = ypos - 95;
+        dx = xpos -132;
+        dy = ypos - 95;
         // Hit test: |dx| < 26 and |dx|+|dy| < 28 is a diamond around the centre. For example,
         // dx=10, dy=15 gives a sum of 25 and is a hit, while dx=20, dy=10 gives 30 and misses.
-        if (Mathf.Abs(m)<26 && Mathf.Abs(n)+Mathf.Abs(m) <28)
+        if (Mathf.Abs(dx)<26 && Mathf.Abs(dy)+Mathf.Abs(dx) <28)
         {
             // Scale above 1 is also the pressed signal that place_on_animation_control reads, so
             // the 1.2 and 1 values must stay on either side of 1.
@@ -78,9 +78,9 @@ public class joypad_buttons_pressed : MonoBehaviour
             rightbuttonwiggle.transform.localScale = scale;
         }
         //wiggle button
-        m = xpos -32;
-        n = ypos - 95;
-        if (Mathf.Abs(m)<26 && Mathf.Abs(n)+Mathf.Abs(m) <28)
+        dx = xpos -32;
+        dy = ypos - 95;
+        if (Mathf.Abs(dx)<26 && Mathf.Abs(dy)+Mathf.Abs(dx) <28)
         {
             scale = leftbuttonwiggle.transform.localScale;
             scale.x = 1.2f;
@@ -95,9 +95,9 @@ public class joypad_buttons_pressed : MonoBehaviour
             leftbuttonwiggle.transform.localScale = scale;
         }
         //wiggle button
-        m = xpos -82;
-        n = ypos - 140;
-        if (Mathf.Abs(m)<26 && Mathf.Abs(n)+Mathf.Abs(m) <28)
+        dx = xpos -82;
+        dy = ypos - 140;
+        if (Mathf.Abs(dx)<26 && Mathf.Abs(dy)+Mathf.Abs(dx) <28)
         {
             scale = upbuttonwiggle.transform.localScale;
             scale.x = 1.2f;
@@ -112,9 +112,9 @@ public class joypad_buttons_pressed : MonoBehaviour
             upbuttonwiggle.transform.localScale = scale;
         }
         //wiggle stuff
-        m = xpos -82;
-        n = ypos - 40;
-        if (Mathf.Abs(m)<26 && Mathf.Abs(n)+Mathf.Abs(m) <28)
+        dx = xpos -82;
+        dy = ypos - 40;
+        if (Mathf.Abs(dx)<26 && Mathf.Abs(dy)+Mathf.Abs(dx) <28)
         {
             scale = downbuttonwiggle.transform.localScale;
             scale.x = 1.2f;
@@ -131,9 +131,9 @@ public class joypad_buttons_pressed : MonoBehaviour
         //end wiggle buttons
 
         //wiggle button
-        m = xpos -395;
-        n = ypos - 95;
-        if (Mathf.Abs(m)<26 && Mathf.Abs(n)+Mathf.Abs(m) <28)
+        dx = xpos -395;
+        dy = ypos - 95;
+        if (Mathf.Abs(dx)<26 && Mathf.Abs(dy)+Mathf.Abs(dx) <28)
         {
             scale = firebuttonwiggle.transform.localScale;
             scale.x = 1.2f;

@@ -133,10 +133,10 @@ public class move_pilot : MonoBehaviour
 		}
 		// Stays false only when no direction is active. That case triggers the return to level
 		// further down.
-		bool temp = false;
+		bool moving = false;
 		if (Input.GetKey(KeyCode.LeftArrow) || xStep < 0)
 		{
-			temp = true;
+			moving = true;
 			Anim.Play("plane_left");
 			// Bank limit is ±0.15 on the quaternion z component. At 0.006 per frame the limit is
 			// reached in 25 frames, so the rate depends on frame rate.
@@ -151,7 +151,7 @@ public class move_pilot : MonoBehaviour
 		// plays later.
 		if (Input.GetKey(KeyCode.RightArrow) || xStep > 0)
 		{
-			temp = true;
+			moving = true;
 			Anim.Play("plane_right");
 			if (this.gameObject.transform.localRotation.z > temprotate.z - 0.15f)
 			{
@@ -162,12 +162,12 @@ public class move_pilot : MonoBehaviour
 		}
 		if (Input.GetKey(KeyCode.UpArrow) || yStep > 0)
 		{
-			temp = true;
+			moving = true;
 			Anim.Play("plane_normal");
 		}
 		if (Input.GetKey(KeyCode.DownArrow) || yStep < 0)
 		{
-			temp = true;
+			moving = true;
 			Anim.Play("plane_down");
 		}
 		if (Input.GetKey(KeyCode.Space))
@@ -175,7 +175,7 @@ public class move_pilot : MonoBehaviour
 		}
 		// With no input the tilt closes 1/20 of the remaining gap each frame. A gap of 0.15
 		// shrinks by 0.0075 on the first frame.
-		if (!temp)
+		if (!moving)
 		{
 			Anim.Play("plane_normal");
 			if (this.gameObject.transform.localRotation.z != temprotate.z)
