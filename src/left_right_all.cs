@@ -44,7 +44,6 @@ public class left_right_all : MonoBehaviour
 	
     void Start()                           //Start
     {
-      wheel1 = GameObject.Find("missle1");
       Vector3 firedpos = ismissle_fired.transform.localPosition;
       firedpos.y = 381;
       ismissle_fired.transform.localPosition = firedpos;

@@ -20,6 +20,7 @@ public class LauncherTests : EngineTest
 		launcher.resetbutton = Make("reset");
 		launcher.resetbutton.active = false;
 		launcher.base_body = Make("base");
+		launcher.wheel1 = Make("wheel1");
 		launcher.wheel2 = Make("wheel");
 		launcher.maxy = -10;
 		launcher.miny = 10;
@@ -115,6 +116,19 @@ public class LauncherTests : EngineTest
 		Host.SetKey(key, true);
 		Frames(1, 0.1f);
 		Assert.Equal(z, launcher.base_body.transform.localPosition.z, 4);
+	}
+
+	[Fact]
+	public void LeftArrowTurnsTheInspectorsWheelsAndLeavesTheFirstMissile()
+	{
+		left_right_all launcher = Launcher();
+		GameObject wheel1 = launcher.wheel1;
+		Quaternion missile = GameObject.Find("missle1").transform.rotation;
+		Host.SetKey("left", true);
+		Frames(3, 0.1f);
+		Assert.True(launcher.wheel2.transform.eulerAngles.x > 1);
+		Assert.Equal(launcher.wheel2.transform.eulerAngles.x, wheel1.transform.eulerAngles.x, 3);
+		Assert.Equal(missile, GameObject.Find("missle1").transform.rotation);
 	}
 
 	[Fact]
